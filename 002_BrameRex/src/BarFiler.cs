@@ -82,6 +82,7 @@ namespace BrameRex
 		private int nOptionSets = 1;
 
 		public Form1 mainForm = null;
+		public BarFilerService barFilerService = null;
 
 		// Flag for showing debug messages
 		private bool dbg = false;
@@ -181,7 +182,7 @@ namespace BrameRex
 		/// Created once by openDebenu and shared by every PDF operation; the library works on a
 		/// selected document, so methods that load one remove it again by its handle.
 		/// </summary>
-		private DebenuPDFLibraryDLL1811.PDFLibrary qp;
+		private DebenuPDFLibraryDLL1613.PDFLibrary qp;
 
 		/// <summary>
 		/// Totals across batches, updated in SetStatusBoxes once a batch state is stopped.
@@ -277,15 +278,15 @@ namespace BrameRex
 			qp = openDebenu();
 		}
 
-		private DebenuPDFLibraryDLL1811.PDFLibrary openDebenu()
+		private DebenuPDFLibraryDLL1613.PDFLibrary openDebenu()
 		{
-			DebenuPDFLibraryDLL1811.PDFLibrary tmp;
+			DebenuPDFLibraryDLL1613.PDFLibrary tmp;
 			// Chooses the 64-bit or 32-bit library file from the pointer size, since a process can
 			// only load a native DLL built for its own bitness.
 			if (IntPtr.Size == 8)
-				tmp = new DebenuPDFLibraryDLL1811.PDFLibrary("DebenuPDFLibrary64DLL.dll");
+				tmp = new DebenuPDFLibraryDLL1613.PDFLibrary("DebenuPDFLibrary64DLL.dll");
 			else {
-				tmp = new DebenuPDFLibraryDLL1811.PDFLibrary("DebenuPDFLibraryDLL.dll");
+				tmp = new DebenuPDFLibraryDLL1613.PDFLibrary("DebenuPDFLibraryDLL.dll");
 			}
 
 			tmp.UnlockKey("YOUR_DEBENU_LICENSE_KEY");
@@ -453,7 +454,11 @@ namespace BrameRex
 			}
 
 			if (doAddText) {
-				mainForm.AddText(copyOfStr);
+				if (mainForm != null) {
+					mainForm.AddText(copyOfStr);
+				} else if (barFilerService != null) {
+					barFilerService.AddText(copyOfStr);
+				}
 				SaveText(copyOfStr);
 			}
 
@@ -898,7 +903,9 @@ namespace BrameRex
 		private void AlertBox(String msg)
 		{
 			options.AddDebug("BarFiler: AlertBox " + msg + "\r\n");
-			mainForm.AlertBox(msg);
+			if (mainForm != null) {
+				mainForm.AlertBox(msg);
+			}
 		}
 
 		private bool AlertBoxYesNo(String msg, String title)
@@ -913,7 +920,9 @@ namespace BrameRex
 
 			// The result tree is refreshed even when log files are off; it is saved to
 			// treeViewFile only while a log file is open.
-			mainForm.RefreshDataTree();
+			if (mainForm != null) {
+				mainForm.RefreshDataTree();
+			}
 
 			if (!options.createLogFiles) {
 				return;
@@ -928,7 +937,7 @@ namespace BrameRex
 			try {
 				pwriter.Close();
 
-				if (options.saveResultsTree) {
+				if (options.saveResultsTree && mainForm != null) {
 					mainForm.SaveDataTree(options.treeViewFile);
 				}
 
@@ -1968,7 +1977,7 @@ namespace BrameRex
 				tmrState.excMsg = "";
 
 				// rename any pages before the first barcode
-				if (options.splitMode == SPLITMODES.DONT_SPLIT || options.splitMode == SPLITMODES.NEW_BARCODE || options.splitMode == SPLITMODES.NO_BARCODES) {
+				if (options.splitMode == SPLITMODES.FIRST_PAGE || options.splitMode == SPLITMODES.NEW_BARCODE || options.splitMode == SPLITMODES.NO_BARCODES) {
 					// Pages before the first barcode become their own file with no values, sent to
 					// the exception folder unless processNoBarcodeImages is set; barcode 1 is
 					// consumed here, so the loop starts at 2. Example: a first barcode on page 3
@@ -2137,7 +2146,7 @@ namespace BrameRex
 					} else if (options.splitMode == SPLITMODES.LAST_PAGE) {
 						renameSplitFile(tmrState, f, Vals, outputIndex, lastpage, fileIndex, b, !options.processNoBarcodeImages);
 					} else if (
-						options.splitMode == SPLITMODES.DONT_SPLIT ||
+						options.splitMode == SPLITMODES.FIRST_PAGE ||
 						options.splitMode == SPLITMODES.NO_BARCODES ||
 						options.splitMode == SPLITMODES.NEW_BARCODE ||
 						options.splitMode == SPLITMODES.ONLY_BARCODES)
@@ -2428,7 +2437,7 @@ namespace BrameRex
 
 
 				// just always use standard sequence here
-				if (tmrState.currentDest == RENAME_DESTINATIONS.OUTPUT_FOLDER && options.seqUse != Options.SeqUseTypes.Standard) {
+				if (tmrState.currentDest == RENAME_DESTINATIONS.OUTPUT_FOLDER && options.seqUse != Options.SeqUseTypes.UniqueFileNames) {
 					tryCombinedSeq = false;
 				}
 
@@ -4344,7 +4353,7 @@ namespace BrameRex
 			getDirFileInfo(info, true);
 
 			// sort the input files
-			if (options.sortMode == SORTMODES.CREATE_DATE) {
+			if (options.sortMode == SORTMODES.CREATION_DATE) {
 				dirFiles = dirFiles.OrderBy(p => p.CreationTime).ToArray();
 			} else if (options.sortMode == SORTMODES.LAST_MODIFIED_DATE) {
 				dirFiles = dirFiles.OrderBy(p => p.LastWriteTime).ToArray();
@@ -4365,7 +4374,9 @@ namespace BrameRex
 				return;
 			}
 
-			mainForm.SetStatusBoxes(s);
+			if (mainForm != null) {
+				mainForm.SetStatusBoxes(s);
+			}
 
 			// Once a state reports stopped, its counts are added to the totals for all batches.
 			if (s.stopped) {
@@ -4385,7 +4396,9 @@ namespace BrameRex
 
 		private void SetRunButtonText(String text)
 		{
-			mainForm.SetRunButtonText(text);
+			if (mainForm != null) {
+				mainForm.SetRunButtonText(text);
+			}
 		}
 
 		private void tidyUp()
@@ -4455,7 +4468,7 @@ namespace BrameRex
 
 				ExecuteCommand(new String[] { options.cmdPostRun, options.inputFolder, options.outputFolder });
 
-				if (autorun && options.AutoExit) {
+				if (autorun && options.AutoExit && mainForm != null) {
 					// Close is sent to the UI thread with BeginInvoke because this runs on a timer
 					// thread.
 					mainForm.BeginInvoke((MethodInvoker)mainForm.Close);
@@ -4612,7 +4625,9 @@ namespace BrameRex
 
 		private void SetButton(String text)
 		{
-			mainForm.SetButton(text);
+			if (mainForm != null) {
+				mainForm.SetButton(text);
+			}
 		}
 
 		private void checkFileModTime(TimerState tmrState, FileInfo f)

@@ -28,6 +28,12 @@ namespace BrameRex
       public Boolean needsReprocess;
       public DateTime t;
       public DateTime batchStartTime;
+      public TREENODETYPE nodeType;
+      public LOGTYPES logType;
+      public Boolean exceptionDetected;
+      public Boolean userSelectedInputFiles;
+      public String outputFolder = "";
+      public int reprocessCountDown;
       
 
 

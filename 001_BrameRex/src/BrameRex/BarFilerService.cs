@@ -1,4 +1,3 @@
-using Dravotra;
 using System;
 using System.IO;
 using System.Reflection;
