@@ -6,7 +6,7 @@ namespace DebenuPDFLibraryDLL1613
     /// <summary>
     /// .NET wrapper for the DebenuPDFLibrary.dll unmanaged (C++) library
     /// </summary>
-    public class PDFLibrary
+    public partial class PDFLibrary
     {
         /// <summary>
         /// Handle to the loaded native library. When it is null every wrapper method below returns
