@@ -46,9 +46,11 @@ namespace BrameRex
             treeNode4});
             System.Windows.Forms.TreeNode treeNode6 = new System.Windows.Forms.TreeNode("Mode");
             System.Windows.Forms.TreeNode treeNode7 = new System.Windows.Forms.TreeNode("JPG Options");
+            System.Windows.Forms.TreeNode treeNode116 = new System.Windows.Forms.TreeNode("Blank Pages");
             System.Windows.Forms.TreeNode treeNode8 = new System.Windows.Forms.TreeNode("Splitting", new System.Windows.Forms.TreeNode[] {
             treeNode6,
-            treeNode7});
+            treeNode7,
+            treeNode116});
             System.Windows.Forms.TreeNode treeNode9 = new System.Windows.Forms.TreeNode("Rendering");
             System.Windows.Forms.TreeNode treeNode10 = new System.Windows.Forms.TreeNode("Signing");
             System.Windows.Forms.TreeNode treeNode11 = new System.Windows.Forms.TreeNode("Split");
@@ -306,6 +308,8 @@ namespace BrameRex
             this.groupBoxPDFRasterize = new System.Windows.Forms.GroupBox();
             this.checkBoxUseDebenu = new System.Windows.Forms.CheckBox();
             this.checkBoxRenderWithDebenu = new System.Windows.Forms.CheckBox();
+            this.comboBoxRenderEngine = new System.Windows.Forms.ComboBox();
+            this.label20 = new System.Windows.Forms.Label();
             this.comboBoxPdfDpi = new System.Windows.Forms.ComboBox();
             this.label60 = new System.Windows.Forms.Label();
             this.radioButtonColor = new System.Windows.Forms.RadioButton();
@@ -320,6 +324,7 @@ namespace BrameRex
             this.comboSplitMode = new System.Windows.Forms.ComboBox();
             this.checkBoxBarcodesOnPage1 = new System.Windows.Forms.CheckBox();
             this.checkBoxProcessNoBarcodeImages = new System.Windows.Forms.CheckBox();
+            this.checkBoxRemoveBlankPages = new System.Windows.Forms.CheckBox();
             this.tabPageFolderLocations = new System.Windows.Forms.TabPage();
             this.checkBoxCalcInputFilesStartup = new System.Windows.Forms.CheckBox();
             this.linkSelectLog = new System.Windows.Forms.LinkLabel();
@@ -351,6 +356,8 @@ namespace BrameRex
             this.label13 = new System.Windows.Forms.Label();
             this.numericUpDownTimer = new System.Windows.Forms.NumericUpDown();
             this.checkBoxTimer = new System.Windows.Forms.CheckBox();
+            this.numericUpDownTimerSeconds = new System.Windows.Forms.NumericUpDown();
+            this.label99 = new System.Windows.Forms.Label();
             this.tabPageOutputTemplate = new System.Windows.Forms.TabPage();
             this.checkBoxErrorOnBlankUsedVAL = new System.Windows.Forms.CheckBox();
             this.checkBoxReverseValues = new System.Windows.Forms.CheckBox();
@@ -365,6 +372,7 @@ namespace BrameRex
             this.buttonEditFixedSplitExTemplate = new System.Windows.Forms.Button();
             this.textBoxFixedIntervalExceptionTemplate = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
+            this.checkBoxStopOnOutputError = new System.Windows.Forms.CheckBox();
             this.tabPageSequenceNumbers = new System.Windows.Forms.TabPage();
             this.label41 = new System.Windows.Forms.Label();
             this.radioButton1 = new System.Windows.Forms.RadioButton();
@@ -376,7 +384,14 @@ namespace BrameRex
             this.label31 = new System.Windows.Forms.Label();
             this.textBoxCustomLogFormat = new System.Windows.Forms.TextBox();
             this.textBoxCustomLogName = new System.Windows.Forms.TextBox();
-            this.tabPage1ImortExport = new System.Windows.Forms.TabPage();
+            this.checkBoxCustomLogNameTimeStamp = new System.Windows.Forms.CheckBox();
+            this.label92 = new System.Windows.Forms.Label();
+            this.checkBoxCustomLogOutput = new System.Windows.Forms.CheckBox();
+            this.checkBoxCustomLogProcessed = new System.Windows.Forms.CheckBox();
+            this.checkBoxCustomLogException = new System.Windows.Forms.CheckBox();
+            this.label91 = new System.Windows.Forms.Label();
+            this.textBoxCustomLogCondition = new System.Windows.Forms.TextBox();
+            this.tabPage1ImportExport = new System.Windows.Forms.TabPage();
             this.label75 = new System.Windows.Forms.Label();
             this.label74 = new System.Windows.Forms.Label();
             this.buttonServiceImport = new System.Windows.Forms.Button();
@@ -389,6 +404,7 @@ namespace BrameRex
             this.button4 = new System.Windows.Forms.Button();
             this.button3 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
+            this.checkBoxImportFolderLocations = new System.Windows.Forms.CheckBox();
             this.tabPageBarcodeTypes = new System.Windows.Forms.TabPage();
             this.barcodeTypes = new System.Windows.Forms.CheckedListBox();
             this.tabPageImageCleanup = new System.Windows.Forms.TabPage();
@@ -428,6 +444,11 @@ namespace BrameRex
             this.checkBoxCreateFolders = new System.Windows.Forms.CheckBox();
             this.checkBoxFileOverwrite = new System.Windows.Forms.CheckBox();
             this.checkBoxDeleteInputImages = new System.Windows.Forms.CheckBox();
+            this.label97 = new System.Windows.Forms.Label();
+            this.checkBoxInputPDF = new System.Windows.Forms.CheckBox();
+            this.checkBoxInputTIF = new System.Windows.Forms.CheckBox();
+            this.checkBoxInputJpeg = new System.Windows.Forms.CheckBox();
+            this.checkBoxUseSameFolder = new System.Windows.Forms.CheckBox();
             this.tabPageJPGOptions = new System.Windows.Forms.TabPage();
             this.checkBoxJPGDiscardBarcodeFiles = new System.Windows.Forms.CheckBox();
             this.label43 = new System.Windows.Forms.Label();
@@ -441,6 +462,8 @@ namespace BrameRex
             this.label40 = new System.Windows.Forms.Label();
             this.numericUpDownReprocessLimit = new System.Windows.Forms.NumericUpDown();
             this.numericUpDownReprocessInterval = new System.Windows.Forms.NumericUpDown();
+            this.label98 = new System.Windows.Forms.Label();
+            this.numericUpDownMinFileModTime = new System.Windows.Forms.NumericUpDown();
             this.tabPageDefaultLogFiles = new System.Windows.Forms.TabPage();
             this.checkBoxDisplayPreviousResults = new System.Windows.Forms.CheckBox();
             this.checkBoxSaveResultsTree = new System.Windows.Forms.CheckBox();
@@ -499,7 +522,7 @@ namespace BrameRex
             this.vScrollBar2 = new System.Windows.Forms.VScrollBar();
             this.vScrollBar1 = new System.Windows.Forms.VScrollBar();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.tabPagePDFSigning = new System.Windows.Forms.TabPage();
             this.checkBoxSignPDF = new System.Windows.Forms.CheckBox();
             this.textBoxSignFieldName = new System.Windows.Forms.TextBox();
             this.label81 = new System.Windows.Forms.Label();
@@ -536,12 +559,21 @@ namespace BrameRex
             this.textBoxCmdPostRun = new System.Windows.Forms.TextBox();
             this.label82 = new System.Windows.Forms.Label();
             this.textBoxCmdPreRun = new System.Windows.Forms.TextBox();
+            this.label108 = new System.Windows.Forms.Label();
+            this.textBoxCmdAlternative = new System.Windows.Forms.TextBox();
+            this.tabPageBlankPageRemoval = new System.Windows.Forms.TabPage();
+            this.checkBoxRemoveBlankPages2 = new System.Windows.Forms.CheckBox();
+            this.label93 = new System.Windows.Forms.Label();
+            this.trackBarBlankPage = new System.Windows.Forms.TrackBar();
+            this.label96 = new System.Windows.Forms.Label();
+            this.numericUpDownBlankPageMargin = new System.Windows.Forms.NumericUpDown();
             this.textBoxVersion = new System.Windows.Forms.TextBox();
             this.checkBoxActive = new System.Windows.Forms.CheckBox();
             this.comboBoxOptionSet = new System.Windows.Forms.ComboBox();
             this.labelOptionSet = new System.Windows.Forms.Label();
             this.buttonSave = new System.Windows.Forms.Button();
             this.treeView1 = new System.Windows.Forms.TreeView();
+            this.textBoxSearch = new System.Windows.Forms.TextBox();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.tabPage12 = new System.Windows.Forms.TabPage();
             this.openCertificateFileDialog = new System.Windows.Forms.OpenFileDialog();
@@ -562,11 +594,12 @@ namespace BrameRex
             this.tabControl1.SuspendLayout();
             this.tabPageTimers.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTimer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTimerSeconds)).BeginInit();
             this.tabPageOutputTemplate.SuspendLayout();
             this.tabPageExceptions.SuspendLayout();
             this.tabPageSequenceNumbers.SuspendLayout();
             this.tabPageCustomLog.SuspendLayout();
-            this.tabPage1ImortExport.SuspendLayout();
+            this.tabPage1ImportExport.SuspendLayout();
             this.tabPageBarcodeTypes.SuspendLayout();
             this.tabPageImageCleanup.SuspendLayout();
             this.tabPagePatternMatching.SuspendLayout();
@@ -580,6 +613,7 @@ namespace BrameRex
             this.tabPageLockedFiles.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownReprocessLimit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownReprocessInterval)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMinFileModTime)).BeginInit();
             this.tabPageDefaultLogFiles.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLogFileLines)).BeginInit();
             this.tabPageAboutReformat.SuspendLayout();
@@ -590,9 +624,12 @@ namespace BrameRex
             this.tabPage1.SuspendLayout();
             this.tabPageZones.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-            this.tabPage2.SuspendLayout();
+            this.tabPagePDFSigning.SuspendLayout();
             this.tabPagePdfSplitting.SuspendLayout();
             this.tabBatches.SuspendLayout();
+            this.tabPageBlankPageRemoval.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarBlankPage)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownBlankPageMargin)).BeginInit();
             this.tabControl2.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -1149,6 +1186,8 @@ namespace BrameRex
             // 
             // groupBoxPDFRasterize
             // 
+            this.groupBoxPDFRasterize.Controls.Add(this.label20);
+            this.groupBoxPDFRasterize.Controls.Add(this.comboBoxRenderEngine);
             this.groupBoxPDFRasterize.Controls.Add(this.checkBoxUseDebenu);
             this.groupBoxPDFRasterize.Controls.Add(this.checkBoxRenderWithDebenu);
             this.groupBoxPDFRasterize.Controls.Add(this.comboBoxPdfDpi);
@@ -1184,6 +1223,28 @@ namespace BrameRex
             this.checkBoxRenderWithDebenu.TabIndex = 16;
             this.checkBoxRenderWithDebenu.Text = "Render documents to file before scanning";
             this.checkBoxRenderWithDebenu.UseVisualStyleBackColor = true;
+            // 
+            // comboBoxRenderEngine
+            // 
+            this.comboBoxRenderEngine.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxRenderEngine.FormattingEnabled = true;
+            this.comboBoxRenderEngine.Items.AddRange(new object[] {
+            "Standard renderer",
+            "Alternative renderer",
+            "Anti-aliased renderer"});
+            this.comboBoxRenderEngine.Location = new System.Drawing.Point(330, 109);
+            this.comboBoxRenderEngine.Name = "comboBoxRenderEngine";
+            this.comboBoxRenderEngine.Size = new System.Drawing.Size(270, 28);
+            this.comboBoxRenderEngine.TabIndex = 17;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(200, 112);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(115, 20);
+            this.label20.TabIndex = 18;
+            this.label20.Text = "Render engine";
             // 
             // comboBoxPdfDpi
             // 
@@ -1258,6 +1319,7 @@ namespace BrameRex
             // 
             // tabPageSplitMode
             // 
+            this.tabPageSplitMode.Controls.Add(this.checkBoxRemoveBlankPages);
             this.tabPageSplitMode.Controls.Add(this.checkBoxDiscardFirstPage);
             this.tabPageSplitMode.Controls.Add(this.label18);
             this.tabPageSplitMode.Controls.Add(this.label14);
@@ -1339,7 +1401,10 @@ namespace BrameRex
             "Rename files based on barcodes from any page - no split",
             "Split on different barcode value - each sub-file starts with a barcode",
             "Split at fixed intervals",
-            "Rename files based only on barcodes from final page - no split"});
+            "Rename files based only on barcodes from final page - no split",
+            "Rename files based only on barcodes from page 1 - no split",
+            "Remove blank pages only - no barcodes are read",
+            "Convert the format of files only - no barcodes are read"});
             this.comboSplitMode.Location = new System.Drawing.Point(6, 103);
             this.comboSplitMode.Name = "comboSplitMode";
             this.comboSplitMode.Size = new System.Drawing.Size(636, 28);
@@ -1369,6 +1434,17 @@ namespace BrameRex
             this.checkBoxProcessNoBarcodeImages.Text = "Process images with no barcode";
             this.checkBoxProcessNoBarcodeImages.UseVisualStyleBackColor = true;
             this.checkBoxProcessNoBarcodeImages.CheckStateChanged += new System.EventHandler(this.checkBoxProcessNoBarcodeImages_CheckStateChanged);
+            // 
+            // checkBoxRemoveBlankPages
+            // 
+            this.checkBoxRemoveBlankPages.AutoSize = true;
+            this.checkBoxRemoveBlankPages.Location = new System.Drawing.Point(6, 345);
+            this.checkBoxRemoveBlankPages.Name = "checkBoxRemoveBlankPages";
+            this.checkBoxRemoveBlankPages.Size = new System.Drawing.Size(178, 24);
+            this.checkBoxRemoveBlankPages.TabIndex = 15;
+            this.checkBoxRemoveBlankPages.Text = "Remove blank pages";
+            this.checkBoxRemoveBlankPages.UseVisualStyleBackColor = true;
+            this.checkBoxRemoveBlankPages.CheckedChanged += new System.EventHandler(this.checkBoxRemoveBlankPages_CheckedChanged);
             // 
             // tabPageFolderLocations
             // 
@@ -1441,6 +1517,7 @@ namespace BrameRex
             this.folderLog.Name = "folderLog";
             this.folderLog.Size = new System.Drawing.Size(299, 26);
             this.folderLog.TabIndex = 58;
+            this.folderLog.Tag = "Log Folder";
             this.folderLog.TextChanged += new System.EventHandler(this.folderLog_TextChanged);
             // 
             // label90
@@ -1478,6 +1555,7 @@ namespace BrameRex
             this.folderException.Name = "folderException";
             this.folderException.Size = new System.Drawing.Size(299, 26);
             this.folderException.TabIndex = 54;
+            this.folderException.Tag = "Exception Folder";
             this.folderException.TextChanged += new System.EventHandler(this.folderException_TextChanged);
             // 
             // folderOutput
@@ -1486,6 +1564,7 @@ namespace BrameRex
             this.folderOutput.Name = "folderOutput";
             this.folderOutput.Size = new System.Drawing.Size(299, 26);
             this.folderOutput.TabIndex = 53;
+            this.folderOutput.Tag = "Output Folder";
             this.folderOutput.TextChanged += new System.EventHandler(this.folderOutput_TextChanged);
             // 
             // folderInput
@@ -1494,6 +1573,7 @@ namespace BrameRex
             this.folderInput.Name = "folderInput";
             this.folderInput.Size = new System.Drawing.Size(299, 26);
             this.folderInput.TabIndex = 52;
+            this.folderInput.Tag = "Input Folder";
             this.folderInput.TextChanged += new System.EventHandler(this.folderInput_TextChanged);
             // 
             // folderProcessed
@@ -1502,6 +1582,7 @@ namespace BrameRex
             this.folderProcessed.Name = "folderProcessed";
             this.folderProcessed.Size = new System.Drawing.Size(299, 26);
             this.folderProcessed.TabIndex = 49;
+            this.folderProcessed.Tag = "Processed Folder";
             this.folderProcessed.TextChanged += new System.EventHandler(this.folderProcessed_TextChanged);
             // 
             // linkSelectProcessed
@@ -1633,7 +1714,7 @@ namespace BrameRex
             this.tabControl1.Controls.Add(this.tabPageCharSet);
             this.tabControl1.Controls.Add(this.tabPageReFormat);
             this.tabControl1.Controls.Add(this.tabPageCustomLog);
-            this.tabControl1.Controls.Add(this.tabPage1ImortExport);
+            this.tabControl1.Controls.Add(this.tabPage1ImportExport);
             this.tabControl1.Controls.Add(this.tabPageBarcodeTypes);
             this.tabControl1.Controls.Add(this.tabPageImageCleanup);
             this.tabControl1.Controls.Add(this.tabPagePatternMatching);
@@ -1650,9 +1731,10 @@ namespace BrameRex
             this.tabControl1.Controls.Add(this.tabPageValueLookup);
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPageZones);
-            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPagePDFSigning);
             this.tabControl1.Controls.Add(this.tabPagePdfSplitting);
             this.tabControl1.Controls.Add(this.tabBatches);
+            this.tabControl1.Controls.Add(this.tabPageBlankPageRemoval);
             this.tabControl1.ItemSize = new System.Drawing.Size(46, 18);
             this.tabControl1.Location = new System.Drawing.Point(293, 6);
             this.tabControl1.Name = "tabControl1";
@@ -1662,6 +1744,8 @@ namespace BrameRex
             // 
             // tabPageTimers
             // 
+            this.tabPageTimers.Controls.Add(this.label99);
+            this.tabPageTimers.Controls.Add(this.numericUpDownTimerSeconds);
             this.tabPageTimers.Controls.Add(this.label88);
             this.tabPageTimers.Controls.Add(this.checkBoxWatchFolder2);
             this.tabPageTimers.Controls.Add(this.label2);
@@ -1723,7 +1807,7 @@ namespace BrameRex
             0,
             0});
             this.numericUpDownTimer.Minimum = new decimal(new int[] {
-            1,
+            0,
             0,
             0,
             0});
@@ -1745,7 +1829,28 @@ namespace BrameRex
             this.checkBoxTimer.TabIndex = 68;
             this.checkBoxTimer.Text = "Enable Timer";
             this.checkBoxTimer.UseVisualStyleBackColor = true;
-            this.checkBoxTimer.CheckedChanged += new System.EventHandler(this.checkBoxTimer_CheckedChanged_1);
+            this.checkBoxTimer.CheckedChanged += new System.EventHandler(this.checkBoxTimer_CheckedChanged);
+            // 
+            // numericUpDownTimerSeconds
+            // 
+            this.numericUpDownTimerSeconds.Location = new System.Drawing.Point(10, 148);
+            this.numericUpDownTimerSeconds.Maximum = new decimal(new int[] {
+            59,
+            0,
+            0,
+            0});
+            this.numericUpDownTimerSeconds.Name = "numericUpDownTimerSeconds";
+            this.numericUpDownTimerSeconds.Size = new System.Drawing.Size(46, 26);
+            this.numericUpDownTimerSeconds.TabIndex = 71;
+            // 
+            // label99
+            // 
+            this.label99.AutoSize = true;
+            this.label99.Location = new System.Drawing.Point(73, 150);
+            this.label99.Name = "label99";
+            this.label99.Size = new System.Drawing.Size(300, 20);
+            this.label99.TabIndex = 72;
+            this.label99.Text = "seconds (added to the minutes)";
             // 
             // tabPageOutputTemplate
             // 
@@ -1790,7 +1895,7 @@ namespace BrameRex
             this.buttonTemplate.TabIndex = 9;
             this.buttonTemplate.Text = "Edit";
             this.buttonTemplate.UseVisualStyleBackColor = true;
-            this.buttonTemplate.Click += new System.EventHandler(this.buttonTemplate_Click_1);
+            this.buttonTemplate.Click += new System.EventHandler(this.buttonTemplate_Click);
             // 
             // textBoxTemplate
             // 
@@ -1810,6 +1915,7 @@ namespace BrameRex
             // 
             // tabPageExceptions
             // 
+            this.tabPageExceptions.Controls.Add(this.checkBoxStopOnOutputError);
             this.tabPageExceptions.Controls.Add(this.label62);
             this.tabPageExceptions.Controls.Add(this.buttonEditExtemplate);
             this.tabPageExceptions.Controls.Add(this.textBoxExceptionTemplate);
@@ -1868,7 +1974,7 @@ namespace BrameRex
             this.buttonEditFixedSplitExTemplate.TabIndex = 11;
             this.buttonEditFixedSplitExTemplate.Text = "Edit";
             this.buttonEditFixedSplitExTemplate.UseVisualStyleBackColor = true;
-            this.buttonEditFixedSplitExTemplate.Click += new System.EventHandler(this.buttonEditFixedSplitExTemplate_Click);
+            this.buttonEditFixedSplitExTemplate.Click += new System.EventHandler(this.button1_Click);
             // 
             // textBoxFixedIntervalExceptionTemplate
             // 
@@ -1885,6 +1991,16 @@ namespace BrameRex
             this.label15.Size = new System.Drawing.Size(620, 43);
             this.label15.TabIndex = 6;
             this.label15.Text = "Use the following templates to create files in the Exception folder...\r\n";
+            // 
+            // checkBoxStopOnOutputError
+            // 
+            this.checkBoxStopOnOutputError.AutoSize = true;
+            this.checkBoxStopOnOutputError.Location = new System.Drawing.Point(10, 290);
+            this.checkBoxStopOnOutputError.Name = "checkBoxStopOnOutputError";
+            this.checkBoxStopOnOutputError.Size = new System.Drawing.Size(420, 24);
+            this.checkBoxStopOnOutputError.TabIndex = 16;
+            this.checkBoxStopOnOutputError.Text = "Stop processing when an output file cannot be written";
+            this.checkBoxStopOnOutputError.UseVisualStyleBackColor = true;
             // 
             // tabPageSequenceNumbers
             // 
@@ -1942,6 +2058,13 @@ namespace BrameRex
             // 
             // tabPageCustomLog
             // 
+            this.tabPageCustomLog.Controls.Add(this.textBoxCustomLogCondition);
+            this.tabPageCustomLog.Controls.Add(this.label91);
+            this.tabPageCustomLog.Controls.Add(this.checkBoxCustomLogException);
+            this.tabPageCustomLog.Controls.Add(this.checkBoxCustomLogProcessed);
+            this.tabPageCustomLog.Controls.Add(this.checkBoxCustomLogOutput);
+            this.tabPageCustomLog.Controls.Add(this.label92);
+            this.tabPageCustomLog.Controls.Add(this.checkBoxCustomLogNameTimeStamp);
             this.tabPageCustomLog.Controls.Add(this.label33);
             this.tabPageCustomLog.Controls.Add(this.label32);
             this.tabPageCustomLog.Controls.Add(this.label31);
@@ -1998,28 +2121,94 @@ namespace BrameRex
             this.textBoxCustomLogName.TabIndex = 0;
             this.textBoxCustomLogName.TextChanged += new System.EventHandler(this.textBoxCustomLogName_TextChanged);
             // 
-            // tabPage1ImortExport
+            // checkBoxCustomLogNameTimeStamp
             // 
-            this.tabPage1ImortExport.Controls.Add(this.label75);
-            this.tabPage1ImortExport.Controls.Add(this.label74);
-            this.tabPage1ImortExport.Controls.Add(this.buttonServiceImport);
-            this.tabPage1ImortExport.Controls.Add(this.label73);
-            this.tabPage1ImortExport.Controls.Add(this.buttonServiceExport);
-            this.tabPage1ImortExport.Controls.Add(this.label37);
-            this.tabPage1ImortExport.Controls.Add(this.label36);
-            this.tabPage1ImortExport.Controls.Add(this.label35);
-            this.tabPage1ImortExport.Controls.Add(this.label34);
-            this.tabPage1ImortExport.Controls.Add(this.button4);
-            this.tabPage1ImortExport.Controls.Add(this.button3);
-            this.tabPage1ImortExport.Controls.Add(this.button2);
-            this.tabPage1ImortExport.Location = new System.Drawing.Point(4, 22);
-            this.tabPage1ImortExport.Name = "tabPage1ImortExport";
-            this.tabPage1ImortExport.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage1ImortExport.Size = new System.Drawing.Size(648, 382);
-            this.tabPage1ImortExport.TabIndex = 10;
-            this.tabPage1ImortExport.Tag = "Import/Export";
-            this.tabPage1ImortExport.Text = "Import, Export & Reset Settings";
-            this.tabPage1ImortExport.UseVisualStyleBackColor = true;
+            this.checkBoxCustomLogNameTimeStamp.AutoSize = true;
+            this.checkBoxCustomLogNameTimeStamp.Location = new System.Drawing.Point(10, 98);
+            this.checkBoxCustomLogNameTimeStamp.Name = "checkBoxCustomLogNameTimeStamp";
+            this.checkBoxCustomLogNameTimeStamp.Size = new System.Drawing.Size(290, 24);
+            this.checkBoxCustomLogNameTimeStamp.TabIndex = 5;
+            this.checkBoxCustomLogNameTimeStamp.Text = "Add date/time to the log file name";
+            this.checkBoxCustomLogNameTimeStamp.UseVisualStyleBackColor = true;
+            // 
+            // label92
+            // 
+            this.label92.AutoSize = true;
+            this.label92.Location = new System.Drawing.Point(6, 240);
+            this.label92.Name = "label92";
+            this.label92.Size = new System.Drawing.Size(300, 20);
+            this.label92.TabIndex = 6;
+            this.label92.Text = "Write lines for files moved to the...";
+            // 
+            // checkBoxCustomLogOutput
+            // 
+            this.checkBoxCustomLogOutput.AutoSize = true;
+            this.checkBoxCustomLogOutput.Location = new System.Drawing.Point(10, 265);
+            this.checkBoxCustomLogOutput.Name = "checkBoxCustomLogOutput";
+            this.checkBoxCustomLogOutput.Size = new System.Drawing.Size(135, 24);
+            this.checkBoxCustomLogOutput.TabIndex = 7;
+            this.checkBoxCustomLogOutput.Text = "Output folder";
+            this.checkBoxCustomLogOutput.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxCustomLogProcessed
+            // 
+            this.checkBoxCustomLogProcessed.AutoSize = true;
+            this.checkBoxCustomLogProcessed.Location = new System.Drawing.Point(170, 265);
+            this.checkBoxCustomLogProcessed.Name = "checkBoxCustomLogProcessed";
+            this.checkBoxCustomLogProcessed.Size = new System.Drawing.Size(160, 24);
+            this.checkBoxCustomLogProcessed.TabIndex = 8;
+            this.checkBoxCustomLogProcessed.Text = "Processed folder";
+            this.checkBoxCustomLogProcessed.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxCustomLogException
+            // 
+            this.checkBoxCustomLogException.AutoSize = true;
+            this.checkBoxCustomLogException.Location = new System.Drawing.Point(350, 265);
+            this.checkBoxCustomLogException.Name = "checkBoxCustomLogException";
+            this.checkBoxCustomLogException.Size = new System.Drawing.Size(160, 24);
+            this.checkBoxCustomLogException.TabIndex = 9;
+            this.checkBoxCustomLogException.Text = "Exception folder";
+            this.checkBoxCustomLogException.UseVisualStyleBackColor = true;
+            // 
+            // label91
+            // 
+            this.label91.AutoSize = true;
+            this.label91.Location = new System.Drawing.Point(6, 305);
+            this.label91.Name = "label91";
+            this.label91.Size = new System.Drawing.Size(80, 20);
+            this.label91.TabIndex = 10;
+            this.label91.Text = "Condition";
+            // 
+            // textBoxCustomLogCondition
+            // 
+            this.textBoxCustomLogCondition.Location = new System.Drawing.Point(258, 302);
+            this.textBoxCustomLogCondition.Name = "textBoxCustomLogCondition";
+            this.textBoxCustomLogCondition.Size = new System.Drawing.Size(334, 26);
+            this.textBoxCustomLogCondition.TabIndex = 11;
+            // 
+            // tabPage1ImportExport
+            // 
+            this.tabPage1ImportExport.Controls.Add(this.checkBoxImportFolderLocations);
+            this.tabPage1ImportExport.Controls.Add(this.label75);
+            this.tabPage1ImportExport.Controls.Add(this.label74);
+            this.tabPage1ImportExport.Controls.Add(this.buttonServiceImport);
+            this.tabPage1ImportExport.Controls.Add(this.label73);
+            this.tabPage1ImportExport.Controls.Add(this.buttonServiceExport);
+            this.tabPage1ImportExport.Controls.Add(this.label37);
+            this.tabPage1ImportExport.Controls.Add(this.label36);
+            this.tabPage1ImportExport.Controls.Add(this.label35);
+            this.tabPage1ImportExport.Controls.Add(this.label34);
+            this.tabPage1ImportExport.Controls.Add(this.button4);
+            this.tabPage1ImportExport.Controls.Add(this.button3);
+            this.tabPage1ImportExport.Controls.Add(this.button2);
+            this.tabPage1ImportExport.Location = new System.Drawing.Point(4, 22);
+            this.tabPage1ImportExport.Name = "tabPage1ImportExport";
+            this.tabPage1ImportExport.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage1ImportExport.Size = new System.Drawing.Size(648, 382);
+            this.tabPage1ImportExport.TabIndex = 10;
+            this.tabPage1ImportExport.Tag = "Import/Export";
+            this.tabPage1ImportExport.Text = "Import, Export & Reset Settings";
+            this.tabPage1ImportExport.UseVisualStyleBackColor = true;
             // 
             // label75
             // 
@@ -2140,6 +2329,16 @@ namespace BrameRex
             this.button2.Text = "Reset";
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new System.EventHandler(this.button2_Click);
+            // 
+            // checkBoxImportFolderLocations
+            // 
+            this.checkBoxImportFolderLocations.AutoSize = true;
+            this.checkBoxImportFolderLocations.Location = new System.Drawing.Point(350, 28);
+            this.checkBoxImportFolderLocations.Name = "checkBoxImportFolderLocations";
+            this.checkBoxImportFolderLocations.Size = new System.Drawing.Size(230, 24);
+            this.checkBoxImportFolderLocations.TabIndex = 45;
+            this.checkBoxImportFolderLocations.Text = "with folder locations";
+            this.checkBoxImportFolderLocations.UseVisualStyleBackColor = true;
             // 
             // tabPageBarcodeTypes
             // 
@@ -2439,6 +2638,11 @@ namespace BrameRex
             // 
             // tabPageFolderOptions
             // 
+            this.tabPageFolderOptions.Controls.Add(this.checkBoxUseSameFolder);
+            this.tabPageFolderOptions.Controls.Add(this.checkBoxInputJpeg);
+            this.tabPageFolderOptions.Controls.Add(this.checkBoxInputTIF);
+            this.tabPageFolderOptions.Controls.Add(this.checkBoxInputPDF);
+            this.tabPageFolderOptions.Controls.Add(this.label97);
             this.tabPageFolderOptions.Controls.Add(this.label89);
             this.tabPageFolderOptions.Controls.Add(this.numericUpDownWatchFolderDelay);
             this.tabPageFolderOptions.Controls.Add(this.checkBoxMoveAfterProcessing2);
@@ -2528,7 +2732,8 @@ namespace BrameRex
             this.comboSortOrder.Items.AddRange(new object[] {
             "Creation date",
             "Last modified date",
-            "Alphabetic"});
+            "Alphabetic",
+            "Alphanumeric"});
             this.comboSortOrder.Location = new System.Drawing.Point(184, 272);
             this.comboSortOrder.Name = "comboSortOrder";
             this.comboSortOrder.Size = new System.Drawing.Size(166, 28);
@@ -2595,6 +2800,55 @@ namespace BrameRex
             this.checkBoxDeleteInputImages.Text = "Delete input images after processing";
             this.checkBoxDeleteInputImages.UseVisualStyleBackColor = true;
             // 
+            // label97
+            // 
+            this.label97.AutoSize = true;
+            this.label97.Location = new System.Drawing.Point(7, 312);
+            this.label97.Name = "label97";
+            this.label97.Size = new System.Drawing.Size(130, 20);
+            this.label97.TabIndex = 59;
+            this.label97.Text = "Input file types";
+            // 
+            // checkBoxInputPDF
+            // 
+            this.checkBoxInputPDF.AutoSize = true;
+            this.checkBoxInputPDF.Location = new System.Drawing.Point(184, 310);
+            this.checkBoxInputPDF.Name = "checkBoxInputPDF";
+            this.checkBoxInputPDF.Size = new System.Drawing.Size(60, 24);
+            this.checkBoxInputPDF.TabIndex = 60;
+            this.checkBoxInputPDF.Text = "PDF";
+            this.checkBoxInputPDF.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxInputTIF
+            // 
+            this.checkBoxInputTIF.AutoSize = true;
+            this.checkBoxInputTIF.Location = new System.Drawing.Point(254, 310);
+            this.checkBoxInputTIF.Name = "checkBoxInputTIF";
+            this.checkBoxInputTIF.Size = new System.Drawing.Size(60, 24);
+            this.checkBoxInputTIF.TabIndex = 61;
+            this.checkBoxInputTIF.Text = "TIF";
+            this.checkBoxInputTIF.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxInputJpeg
+            // 
+            this.checkBoxInputJpeg.AutoSize = true;
+            this.checkBoxInputJpeg.Location = new System.Drawing.Point(324, 310);
+            this.checkBoxInputJpeg.Name = "checkBoxInputJpeg";
+            this.checkBoxInputJpeg.Size = new System.Drawing.Size(60, 24);
+            this.checkBoxInputJpeg.TabIndex = 62;
+            this.checkBoxInputJpeg.Text = "JPG";
+            this.checkBoxInputJpeg.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxUseSameFolder
+            // 
+            this.checkBoxUseSameFolder.AutoSize = true;
+            this.checkBoxUseSameFolder.Location = new System.Drawing.Point(6, 345);
+            this.checkBoxUseSameFolder.Name = "checkBoxUseSameFolder";
+            this.checkBoxUseSameFolder.Size = new System.Drawing.Size(500, 24);
+            this.checkBoxUseSameFolder.TabIndex = 63;
+            this.checkBoxUseSameFolder.Text = "Put the output of selected input files in their own folder";
+            this.checkBoxUseSameFolder.UseVisualStyleBackColor = true;
+            // 
             // tabPageJPGOptions
             // 
             this.tabPageJPGOptions.Controls.Add(this.checkBoxJPGDiscardBarcodeFiles);
@@ -2652,6 +2906,8 @@ namespace BrameRex
             // 
             // tabPageLockedFiles
             // 
+            this.tabPageLockedFiles.Controls.Add(this.numericUpDownMinFileModTime);
+            this.tabPageLockedFiles.Controls.Add(this.label98);
             this.tabPageLockedFiles.Controls.Add(this.checkBoxReprocessPdfErrorOpenFiles);
             this.tabPageLockedFiles.Controls.Add(this.label49);
             this.tabPageLockedFiles.Controls.Add(this.label39);
@@ -2753,6 +3009,27 @@ namespace BrameRex
             0,
             0,
             0});
+            // 
+            // label98
+            // 
+            this.label98.AutoSize = true;
+            this.label98.Location = new System.Drawing.Point(6, 310);
+            this.label98.Name = "label98";
+            this.label98.Size = new System.Drawing.Size(260, 20);
+            this.label98.TabIndex = 84;
+            this.label98.Text = "Seconds a file must be unchanged";
+            // 
+            // numericUpDownMinFileModTime
+            // 
+            this.numericUpDownMinFileModTime.Location = new System.Drawing.Point(327, 308);
+            this.numericUpDownMinFileModTime.Maximum = new decimal(new int[] {
+            3600,
+            0,
+            0,
+            0});
+            this.numericUpDownMinFileModTime.Name = "numericUpDownMinFileModTime";
+            this.numericUpDownMinFileModTime.Size = new System.Drawing.Size(49, 26);
+            this.numericUpDownMinFileModTime.TabIndex = 85;
             // 
             // tabPageDefaultLogFiles
             // 
@@ -3324,6 +3601,7 @@ namespace BrameRex
             // 
             // hScrollBar2
             // 
+            this.hScrollBar2.LargeChange = 1;
             this.hScrollBar2.Location = new System.Drawing.Point(297, 19);
             this.hScrollBar2.Name = "hScrollBar2";
             this.hScrollBar2.Size = new System.Drawing.Size(268, 17);
@@ -3332,6 +3610,7 @@ namespace BrameRex
             // 
             // hScrollBar1
             // 
+            this.hScrollBar1.LargeChange = 1;
             this.hScrollBar1.Location = new System.Drawing.Point(297, 344);
             this.hScrollBar1.Name = "hScrollBar1";
             this.hScrollBar1.Size = new System.Drawing.Size(268, 17);
@@ -3340,6 +3619,7 @@ namespace BrameRex
             // 
             // vScrollBar2
             // 
+            this.vScrollBar2.LargeChange = 1;
             this.vScrollBar2.Location = new System.Drawing.Point(280, 36);
             this.vScrollBar2.Name = "vScrollBar2";
             this.vScrollBar2.Size = new System.Drawing.Size(17, 308);
@@ -3348,6 +3628,7 @@ namespace BrameRex
             // 
             // vScrollBar1
             // 
+            this.vScrollBar1.LargeChange = 1;
             this.vScrollBar1.Location = new System.Drawing.Point(566, 36);
             this.vScrollBar1.Name = "vScrollBar1";
             this.vScrollBar1.Size = new System.Drawing.Size(17, 308);
@@ -3362,29 +3643,29 @@ namespace BrameRex
             this.panel1.Size = new System.Drawing.Size(266, 308);
             this.panel1.TabIndex = 1;
             // 
-            // tabPage2
+            // tabPagePDFSigning
             // 
-            this.tabPage2.Controls.Add(this.checkBoxSignPDF);
-            this.tabPage2.Controls.Add(this.textBoxSignFieldName);
-            this.tabPage2.Controls.Add(this.label81);
-            this.tabPage2.Controls.Add(this.textBoxSignContactInfo);
-            this.tabPage2.Controls.Add(this.textBoxSignLocation);
-            this.tabPage2.Controls.Add(this.textBoxSignReason);
-            this.tabPage2.Controls.Add(this.label80);
-            this.tabPage2.Controls.Add(this.label79);
-            this.tabPage2.Controls.Add(this.label78);
-            this.tabPage2.Controls.Add(this.textBoxSignPassword);
-            this.tabPage2.Controls.Add(this.label77);
-            this.tabPage2.Controls.Add(this.textBoxSignPfxFile);
-            this.tabPage2.Controls.Add(this.buttonCertificateBrowse);
-            this.tabPage2.Controls.Add(this.label76);
-            this.tabPage2.Location = new System.Drawing.Point(4, 22);
-            this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(648, 382);
-            this.tabPage2.TabIndex = 31;
-            this.tabPage2.Text = "PDF Signing";
-            this.tabPage2.UseVisualStyleBackColor = true;
+            this.tabPagePDFSigning.Controls.Add(this.checkBoxSignPDF);
+            this.tabPagePDFSigning.Controls.Add(this.textBoxSignFieldName);
+            this.tabPagePDFSigning.Controls.Add(this.label81);
+            this.tabPagePDFSigning.Controls.Add(this.textBoxSignContactInfo);
+            this.tabPagePDFSigning.Controls.Add(this.textBoxSignLocation);
+            this.tabPagePDFSigning.Controls.Add(this.textBoxSignReason);
+            this.tabPagePDFSigning.Controls.Add(this.label80);
+            this.tabPagePDFSigning.Controls.Add(this.label79);
+            this.tabPagePDFSigning.Controls.Add(this.label78);
+            this.tabPagePDFSigning.Controls.Add(this.textBoxSignPassword);
+            this.tabPagePDFSigning.Controls.Add(this.label77);
+            this.tabPagePDFSigning.Controls.Add(this.textBoxSignPfxFile);
+            this.tabPagePDFSigning.Controls.Add(this.buttonCertificateBrowse);
+            this.tabPagePDFSigning.Controls.Add(this.label76);
+            this.tabPagePDFSigning.Location = new System.Drawing.Point(4, 22);
+            this.tabPagePDFSigning.Name = "tabPagePDFSigning";
+            this.tabPagePDFSigning.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPagePDFSigning.Size = new System.Drawing.Size(648, 382);
+            this.tabPagePDFSigning.TabIndex = 31;
+            this.tabPagePDFSigning.Text = "PDF Signing";
+            this.tabPagePDFSigning.UseVisualStyleBackColor = true;
             // 
             // checkBoxSignPDF
             // 
@@ -3527,6 +3808,8 @@ namespace BrameRex
             // 
             // tabBatches
             // 
+            this.tabBatches.Controls.Add(this.textBoxCmdAlternative);
+            this.tabBatches.Controls.Add(this.label108);
             this.tabBatches.Controls.Add(this.checkBoxLogBatchOutput);
             this.tabBatches.Controls.Add(this.linkLabelCmdPostRun);
             this.tabBatches.Controls.Add(this.linkLabelPostProcessFile);
@@ -3726,6 +4009,85 @@ namespace BrameRex
             this.textBoxCmdPreRun.Size = new System.Drawing.Size(510, 26);
             this.textBoxCmdPreRun.TabIndex = 0;
             // 
+            // label108
+            // 
+            this.label108.AutoSize = true;
+            this.label108.Location = new System.Drawing.Point(300, 343);
+            this.label108.Name = "label108";
+            this.label108.Size = new System.Drawing.Size(88, 20);
+            this.label108.TabIndex = 19;
+            this.label108.Text = "Interpreter";
+            // 
+            // textBoxCmdAlternative
+            // 
+            this.textBoxCmdAlternative.Location = new System.Drawing.Point(400, 340);
+            this.textBoxCmdAlternative.Name = "textBoxCmdAlternative";
+            this.textBoxCmdAlternative.Size = new System.Drawing.Size(134, 26);
+            this.textBoxCmdAlternative.TabIndex = 20;
+            // 
+            // tabPageBlankPageRemoval
+            // 
+            this.tabPageBlankPageRemoval.Controls.Add(this.numericUpDownBlankPageMargin);
+            this.tabPageBlankPageRemoval.Controls.Add(this.label96);
+            this.tabPageBlankPageRemoval.Controls.Add(this.trackBarBlankPage);
+            this.tabPageBlankPageRemoval.Controls.Add(this.label93);
+            this.tabPageBlankPageRemoval.Controls.Add(this.checkBoxRemoveBlankPages2);
+            this.tabPageBlankPageRemoval.Location = new System.Drawing.Point(4, 22);
+            this.tabPageBlankPageRemoval.Name = "tabPageBlankPageRemoval";
+            this.tabPageBlankPageRemoval.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageBlankPageRemoval.Size = new System.Drawing.Size(648, 382);
+            this.tabPageBlankPageRemoval.TabIndex = 34;
+            this.tabPageBlankPageRemoval.Text = "Blank Pages";
+            this.tabPageBlankPageRemoval.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxRemoveBlankPages2
+            // 
+            this.checkBoxRemoveBlankPages2.AutoSize = true;
+            this.checkBoxRemoveBlankPages2.Location = new System.Drawing.Point(10, 25);
+            this.checkBoxRemoveBlankPages2.Name = "checkBoxRemoveBlankPages2";
+            this.checkBoxRemoveBlankPages2.Size = new System.Drawing.Size(178, 24);
+            this.checkBoxRemoveBlankPages2.TabIndex = 0;
+            this.checkBoxRemoveBlankPages2.Text = "Remove blank pages";
+            this.checkBoxRemoveBlankPages2.UseVisualStyleBackColor = true;
+            this.checkBoxRemoveBlankPages2.CheckedChanged += new System.EventHandler(this.checkBoxRemoveBlankPages2_CheckedChanged);
+            // 
+            // label93
+            // 
+            this.label93.AutoSize = true;
+            this.label93.Location = new System.Drawing.Point(6, 80);
+            this.label93.Name = "label93";
+            this.label93.Size = new System.Drawing.Size(90, 20);
+            this.label93.TabIndex = 1;
+            this.label93.Text = "Sensitivity";
+            // 
+            // trackBarBlankPage
+            // 
+            this.trackBarBlankPage.Location = new System.Drawing.Point(150, 70);
+            this.trackBarBlankPage.Name = "trackBarBlankPage";
+            this.trackBarBlankPage.Size = new System.Drawing.Size(300, 45);
+            this.trackBarBlankPage.TabIndex = 2;
+            // 
+            // label96
+            // 
+            this.label96.AutoSize = true;
+            this.label96.Location = new System.Drawing.Point(6, 150);
+            this.label96.Name = "label96";
+            this.label96.Size = new System.Drawing.Size(60, 20);
+            this.label96.TabIndex = 3;
+            this.label96.Text = "Margin";
+            // 
+            // numericUpDownBlankPageMargin
+            // 
+            this.numericUpDownBlankPageMargin.Location = new System.Drawing.Point(150, 148);
+            this.numericUpDownBlankPageMargin.Maximum = new decimal(new int[] {
+            1000,
+            0,
+            0,
+            0});
+            this.numericUpDownBlankPageMargin.Name = "numericUpDownBlankPageMargin";
+            this.numericUpDownBlankPageMargin.Size = new System.Drawing.Size(65, 26);
+            this.numericUpDownBlankPageMargin.TabIndex = 4;
+            // 
             // textBoxVersion
             // 
             this.textBoxVersion.BorderStyle = System.Windows.Forms.BorderStyle.None;
@@ -3806,6 +4168,8 @@ namespace BrameRex
             treeNode6.Text = "Mode";
             treeNode7.Name = "Node27";
             treeNode7.Text = "JPG Options";
+            treeNode116.Name = "NodeBlankPages";
+            treeNode116.Text = "Blank Pages";
             treeNode8.Name = "NodeSplitMode";
             treeNode8.Text = "Splitting";
             treeNode9.Name = "Node3";
@@ -4128,9 +4492,18 @@ namespace BrameRex
             treeNode40,
             treeNode41,
             treeNode115});
-            this.treeView1.Size = new System.Drawing.Size(274, 408);
+            this.treeView1.Size = new System.Drawing.Size(274, 376);
             this.treeView1.TabIndex = 0;
             this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            // 
+            // textBoxSearch
+            // 
+            this.textBoxSearch.Location = new System.Drawing.Point(12, 388);
+            this.textBoxSearch.Name = "textBoxSearch";
+            this.textBoxSearch.Size = new System.Drawing.Size(274, 26);
+            this.textBoxSearch.TabIndex = 40;
+            this.textBoxSearch.TextChanged += new System.EventHandler(this.textBoxSearch_TextChanged);
+            this.textBoxSearch.Enter += new System.EventHandler(this.textBoxSearch_Enter);
             // 
             // tabControl2
             // 
@@ -4180,6 +4553,7 @@ namespace BrameRex
             this.AutoScaleBaseSize = new System.Drawing.Size(8, 19);
             this.ClientSize = new System.Drawing.Size(961, 483);
             this.Controls.Add(this.tabControl2);
+            this.Controls.Add(this.textBoxSearch);
             this.Controls.Add(this.treeView1);
             this.Controls.Add(this.buttonSave);
             this.Controls.Add(this.labelOptionSet);
@@ -4220,6 +4594,7 @@ namespace BrameRex
             this.tabPageTimers.ResumeLayout(false);
             this.tabPageTimers.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTimer)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTimerSeconds)).EndInit();
             this.tabPageOutputTemplate.ResumeLayout(false);
             this.tabPageOutputTemplate.PerformLayout();
             this.tabPageExceptions.ResumeLayout(false);
@@ -4228,8 +4603,8 @@ namespace BrameRex
             this.tabPageSequenceNumbers.PerformLayout();
             this.tabPageCustomLog.ResumeLayout(false);
             this.tabPageCustomLog.PerformLayout();
-            this.tabPage1ImortExport.ResumeLayout(false);
-            this.tabPage1ImortExport.PerformLayout();
+            this.tabPage1ImportExport.ResumeLayout(false);
+            this.tabPage1ImportExport.PerformLayout();
             this.tabPageBarcodeTypes.ResumeLayout(false);
             this.tabPageImageCleanup.ResumeLayout(false);
             this.tabPageImageCleanup.PerformLayout();
@@ -4250,6 +4625,7 @@ namespace BrameRex
             this.tabPageLockedFiles.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownReprocessLimit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownReprocessInterval)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownMinFileModTime)).EndInit();
             this.tabPageDefaultLogFiles.ResumeLayout(false);
             this.tabPageDefaultLogFiles.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLogFileLines)).EndInit();
@@ -4268,12 +4644,16 @@ namespace BrameRex
             this.tabPageZones.ResumeLayout(false);
             this.tabPageZones.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-            this.tabPage2.ResumeLayout(false);
-            this.tabPage2.PerformLayout();
+            this.tabPagePDFSigning.ResumeLayout(false);
+            this.tabPagePDFSigning.PerformLayout();
             this.tabPagePdfSplitting.ResumeLayout(false);
             this.tabPagePdfSplitting.PerformLayout();
             this.tabBatches.ResumeLayout(false);
             this.tabBatches.PerformLayout();
+            this.tabPageBlankPageRemoval.ResumeLayout(false);
+            this.tabPageBlankPageRemoval.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.trackBarBlankPage)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownBlankPageMargin)).EndInit();
             this.tabControl2.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

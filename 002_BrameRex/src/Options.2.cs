@@ -904,6 +904,8 @@ namespace BrameRex
             else
                 replaceTokens = value.Equals("True");
 
+            checkBoxReplaceTokens.Checked = replaceTokens;
+
             value = GetIniValue("CreateLogFiles");
             if(value == null)
                 createLogFiles = true;

@@ -966,5 +966,307 @@ namespace BrameRex
             comboBoxOptionSet.SelectedIndex = s;
             SetOptions();
         }
+
+        /// <summary>
+        /// Edits the settings of Windows service n (0 for the main service) instead of the user's:
+        /// they are read from and saved to service_settings(n).ini in serviceSettingsFolder, the
+        /// file that service reads at start. SaveOptions exports there while configureService is
+        /// set, and optionButtonClicked lets it save while AutoRunFromIniFile is raised.
+        /// </summary>
+        public void configureServiceSettings(int n)
+        {
+            AddDebug("Options: configureServiceSettings " + n.ToString() + "\r\n");
+            configureService = true;
+            optionButtonClicked = true;
+            setServiceSettingsFile(n);
+            AutoRunFromIniFile = true;
+            AutoRunIniFile = serviceSettingsFile;
+            DoShowDialog();
+        }
+        public bool selectLogFolder()
+        {
+            return selectFolder(folderLog);
+        }
+        private void linkSelectLog_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            selectLogFolder();
+        }
+        private void linkOpenLog_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            openFolder(folderLog.Text);
+        }
+        public void setUseSameFolder(bool v)
+        {
+            checkBoxUseSameFolder.Checked = v;
+        }
+
+        /// <summary>
+        /// The watch folder, move after processing and blank page boxes each appear on two pages;
+        /// a change to one copy is made to the other.
+        /// </summary>
+        private void checkBoxWatchFolder_CheckedChanged(object sender, EventArgs e)
+        {
+            checkBoxWatchFolder2.Checked = checkBoxWatchFolder.Checked;
+            isModified = true;
+        }
+        private void checkBoxWatchFolder2_CheckedChanged(object sender, EventArgs e)
+        {
+            checkBoxWatchFolder.Checked = checkBoxWatchFolder2.Checked;
+        }
+        private void checkBoxMoveAfterProcessing2_CheckedChanged(object sender, EventArgs e)
+        {
+            checkBoxMoveAfterProcessing.Checked = checkBoxMoveAfterProcessing2.Checked;
+        }
+        private void checkBoxRemoveBlankPages_CheckedChanged(object sender, EventArgs e)
+        {
+            checkBoxRemoveBlankPages2.Checked = checkBoxRemoveBlankPages.Checked;
+            isModified = true;
+        }
+        private void checkBoxRemoveBlankPages2_CheckedChanged(object sender, EventArgs e)
+        {
+            checkBoxRemoveBlankPages.Checked = checkBoxRemoveBlankPages2.Checked;
+        }
+
+        /// <summary>
+        /// Same builder round trip as buttonTemplate_Click, applied to the exception template.
+        /// </summary>
+        private void buttonEditExtemplate_Click(object sender, EventArgs e)
+        {
+            TemplateBuilder t = new TemplateBuilder();
+            t.SetTemplate(textBoxExceptionTemplate.Text);
+            t.ShowDialog();
+            if (t.result == true)
+                textBoxExceptionTemplate.Text = t.newTemplate;
+            t = null;
+        }
+
+        /// <summary>
+        /// Lets the user pick a file for the box; on cancel the box keeps its text.
+        /// </summary>
+        private void selectFile(TextBox t, string filter)
+        {
+            OpenFileDialog fd = new OpenFileDialog();
+            fd.Filter = filter;
+            fd.FileName = t.Text;
+            if (fd.ShowDialog() == DialogResult.OK)
+            {
+                t.Text = fd.FileName;
+                isModified = true;
+            }
+        }
+        private void buttonLookUpBrowse_Click(object sender, EventArgs e)
+        {
+            selectFile(textBoxLookUpPath, "Look up tables (*.csv;*.tsv;*.txt)|*.csv;*.tsv;*.txt|All files (*.*)|*.*");
+        }
+        private void buttonCertificateBrowse_Click(object sender, EventArgs e)
+        {
+            openCertificateFileDialog.FileName = textBoxSignPfxFile.Text;
+            if (openCertificateFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                textBoxSignPfxFile.Text = openCertificateFileDialog.FileName;
+                isModified = true;
+            }
+        }
+        // each Select link on the Batches page picks the command for its hook
+        private const string commandFilter = "Commands (*.bat;*.cmd;*.exe)|*.bat;*.cmd;*.exe|All files (*.*)|*.*";
+        private void linkLabelPreRun_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            selectFile(textBoxCmdPreRun, commandFilter);
+        }
+        private void linkLabelPreprocessFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            selectFile(textBoxCmdPreProcessFile, commandFilter);
+        }
+        private void linkLabelBarcodeValue_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            selectFile(textBoxCmdBarcodeValue, commandFilter);
+        }
+        private void linkLabelCreateOutputFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            selectFile(textBoxCmdCreateOutputFile, commandFilter);
+        }
+        private void linkLabelPostProcessFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            selectFile(textBoxCmdPostProcessFile, commandFilter);
+        }
+        private void linkLabelCmdPostRun_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            selectFile(textBoxCmdPostRun, commandFilter);
+        }
+
+        /// <summary>
+        /// Reads the main service's settings file, folder locations included. A missing file is
+        /// reported rather than read as all defaults.
+        /// </summary>
+        private void buttonServiceImport_Click(object sender, EventArgs e)
+        {
+            if (!File.Exists(serviceSettingsFile))
+            {
+                MessageBox.Show("No service settings found in " + serviceSettingsFile);
+                return;
+            }
+            importFolders = true;
+            importSettings(serviceSettingsFile);
+            importFolders = false;
+        }
+        /// <summary>
+        /// Writes these settings to the main service's settings file, and the license key to
+        /// licenseKeyFile beside it.
+        /// </summary>
+        private void buttonServiceExport_Click(object sender, EventArgs e)
+        {
+            exportSettings(serviceSettingsFile);
+            if (openIniFileForWriting(licenseKeyFile))
+            {
+                pwriter.Write(textBoxTrialKey.Text);
+                pwriter.Close();
+            }
+        }
+
+        /// <summary>
+        /// The zone preview. Each slider holds one edge as a percentage of the page (hScrollBar2
+        /// left, hScrollBar1 right, vScrollBar2 top, vScrollBar1 bottom). The edges go to the
+        /// *PosTmp fields that SaveOptions stores and to the read-only boxes, and the white zone
+        /// is drawn over the black page.
+        /// </summary>
+        private void setPicturePos()
+        {
+            leftPosTmp = hScrollBar2.Value;
+            rightPosTmp = hScrollBar1.Value;
+            topPosTmp = vScrollBar2.Value;
+            bottomPosTmp = vScrollBar1.Value;
+            textBoxLeftPos.Text = leftPosTmp.ToString();
+            textBoxRightPos.Text = rightPosTmp.ToString();
+            textBoxTopPos.Text = topPosTmp.ToString();
+            textBoxBottomPos.Text = bottomPosTmp.ToString();
+            pictureBox1.SetBounds(panel1.Left + panel1.Width * leftPosTmp / 100, panel1.Top + panel1.Height * topPosTmp / 100,
+                Math.Max(1, panel1.Width * (rightPosTmp - leftPosTmp) / 100), Math.Max(1, panel1.Height * (bottomPosTmp - topPosTmp) / 100));
+        }
+        /// <summary>
+        /// Puts the loaded zone edges on the sliders.
+        /// </summary>
+        private void setScrollBars()
+        {
+            hScrollBar2.Value = leftPos;
+            hScrollBar1.Value = rightPos;
+            vScrollBar2.Value = topPos;
+            vScrollBar1.Value = bottomPos;
+            setPicturePos();
+        }
+        // The Scroll event comes before the bar takes its new value.
+        private void zoneScroll(ScrollBar s, ScrollEventArgs e)
+        {
+            s.Value = e.NewValue;
+            setPicturePos();
+            isModified = true;
+        }
+        private void hScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            zoneScroll(hScrollBar1, e);
+        }
+        private void hScrollBar2_Scroll(object sender, ScrollEventArgs e)
+        {
+            zoneScroll(hScrollBar2, e);
+        }
+        private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            zoneScroll(vScrollBar1, e);
+        }
+        private void vScrollBar2_Scroll(object sender, ScrollEventArgs e)
+        {
+            zoneScroll(vScrollBar2, e);
+        }
+
+        /// <summary>
+        /// Depth first, the first node of the tree that matches.
+        /// </summary>
+        private TreeNode findNode(TreeNodeCollection nodes, Predicate<TreeNode> match)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                if (match(n))
+                    return n;
+                TreeNode c = findNode(n.Nodes, match);
+                if (c != null)
+                    return c;
+            }
+            return null;
+        }
+        /// <summary>
+        /// Selects the tree node at path and shows the page whose text or tag is page. The index
+        /// names some pages by the start of their text only ("PDF"), so failing a full match the
+        /// first page whose text starts with it is shown.
+        /// </summary>
+        private void displayTab(string path, string page)
+        {
+            TreeNode node = findNode(treeView1.Nodes, n => n.FullPath == path);
+            if (node != null && treeView1.SelectedNode != node)
+                treeView1.SelectedNode = node;
+            TabPage first = null;
+            foreach (TabPage p in tabControl1.TabPages)
+            {
+                if (p.Text == page || page.Equals(p.Tag))
+                {
+                    tabControl1.SelectedTab = p;
+                    return;
+                }
+                if (first == null && p.Text.StartsWith(page))
+                    first = p;
+            }
+            if (first != null)
+                tabControl1.SelectedTab = first;
+        }
+        /// <summary>
+        /// A node names its page by its Tag, or by its text when it has no Tag.
+        /// </summary>
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            string page = e.Node.Tag == null || e.Node.Tag.ToString().Length == 0 ? e.Node.Text : e.Node.Tag.ToString();
+            displayTab(e.Node.FullPath, page);
+        }
+        /// <summary>
+        /// The search box under the tree shows a hint until it is first entered; after that each
+        /// change selects the first node whose text contains what was typed, and so its page.
+        /// </summary>
+        private void textBoxSearch_Init()
+        {
+            searchBoxClicked = false;
+            firstMatchedNode = null;
+            textBoxSearch.ForeColor = System.Drawing.SystemColors.GrayText;
+            textBoxSearch.Text = "Search settings";
+        }
+        private void textBoxSearch_Enter(object sender, EventArgs e)
+        {
+            if (!searchBoxClicked)
+            {
+                searchBoxClicked = true;
+                textBoxSearch.Text = "";
+                textBoxSearch.ForeColor = System.Drawing.SystemColors.WindowText;
+            }
+        }
+        private void textBoxSearch_TextChanged(object sender, EventArgs e)
+        {
+            if (!searchBoxClicked || textBoxSearch.Text.Length == 0)
+                return;
+            firstMatchedNode = findNode(treeView1.Nodes, n => n.Text.IndexOf(textBoxSearch.Text, StringComparison.OrdinalIgnoreCase) >= 0);
+            if (firstMatchedNode != null)
+                treeView1.SelectedNode = firstMatchedNode;
+        }
+
+        /// <summary>
+        /// The controls were just filled from the settings, so the dialog opens unmodified.
+        /// </summary>
+        private void Options_Load(object sender, EventArgs e)
+        {
+            isModified = false;
+        }
+        /// <summary>
+        /// Closing the window by other means than the Close button also offers to save changes.
+        /// </summary>
+        private void Options_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (isModified)
+                askSaveSettings();
+        }
     }
 }

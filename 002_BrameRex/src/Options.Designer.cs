@@ -43,10 +43,10 @@ namespace BrameRex {
         private TextBox textBoxCmdAlternative;
 
         private System.Windows.Forms.Button buttonCancel;
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.Container components = null;
+        private TabPage tabPageFolderLocations;
+        private TabPage tabPageFolderOptions;
+        private TabPage tabPagePdfSplitting;
+        private CheckBox checkBoxWatchFolder2;
 
         public SPLITMODES splitMode;
         public SORTMODES sortMode;
@@ -662,7 +662,7 @@ namespace BrameRex {
             vScrollBar1.Value = 101 - vScrollBar1.LargeChange;
             vScrollBar2.Value = 0;
             setPicturePos();
-            displayTab(@"Input\Folder and Options", "Input");
+            displayTab(@"Folders\Locations", "Folder Locations");
             initializeComplete = true;
         }
     }

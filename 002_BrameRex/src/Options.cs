@@ -191,6 +191,33 @@ namespace BrameRex
 			return regStr;
 		}
 
+		// The debug trace: every step is appended to debugTraceFile, when one is set.
+		public void AddDebug(string s)
+		{
+			if(!String.IsNullOrEmpty(debugTraceFile))
+			{
+				File.AppendAllText(debugTraceFile, s);
+			}
+		}
+
 	}
 	#endregion // Options
+
+	// The folder for company\product under the data folder shared by all users (on Windows
+	// ProgramData), created if it is missing. ToString gives its path.
+	public class CommonApplicationData
+	{
+		private string path;
+
+		public CommonApplicationData(string company, string product)
+		{
+			path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), company, product);
+			Directory.CreateDirectory(path);
+		}
+
+		public override string ToString()
+		{
+			return path;
+		}
+	}
 }
