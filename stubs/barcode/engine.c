@@ -108,6 +108,15 @@ static char *instr(const char *p)
 	return strndup(p, len < n ? len : n);
 }
 
+/* The program builds Windows paths: a backslash is a folder separator. */
+static char *unixpath(char *p)
+{
+	for (char *c = p; *c; c++)
+		if (*c == '\\')
+			*c = '/';
+	return p;
+}
+
 static void setstr(char **dst, const char *src)
 {
 	char *old = *dst;
@@ -553,6 +562,7 @@ static void start(Inst *b, const char *path)
 	pthread_mutex_lock(&b->mu);
 	clear_results(b);
 	setstr(&b->path, path);
+	unixpath(b->path);
 	b->running = 1;
 	b->abort = b->progress = b->exitCode = b->lastError = b->lastWarning = 0;
 	pthread_mutex_unlock(&b->mu);
@@ -641,7 +651,7 @@ int32_t mtGetRawBarString(Inst *b, int16_t i, uint8_t *buf, int32_t n) { return 
 /* CSV: a header, then folder, file, page, type, value and rectangle of each barcode. */
 int32_t mtSaveResults(Inst *b, const char *path)
 {
-	char *p = instr(path), *dir = strdup(b->path), *name = strrchr(dir, '/');
+	char *p = unixpath(instr(path)), *dir = strdup(b->path), *name = strrchr(dir, '/');
 	FILE *f = fopen(p, "w");
 
 	free(p);

@@ -2,17 +2,39 @@
  * Stand-in for the native TIFF helper BarFiler calls through Helper_x64 (InputProcessDialog.cs):
  * stGetTIFPageCount and brameRexHelperC, done with libtiff. Mono reaches it through a <dllmap> of
  * the helper's DLL name to libbramerexhelper.so in the program's .config. Paths arrive as
- * NUL-terminated UTF-8.
+ * NUL-terminated UTF-8, with backslashes as folder separators where the program builds them.
  */
 #include <stdint.h>
 #include <stdlib.h>
+#include <string.h>
 #include <sys/stat.h>
 #include <tiffio.h>
+
+/* A copy of a path with backslashes turned into slashes. */
+static char *unixpath(const char *path)
+{
+	char *p = strdup(path), *c;
+
+	for (c = p; *c; c++)
+		if (*c == '\\')
+			*c = '/';
+	return p;
+}
+
+/* Opens a TIFF by a path that may use backslashes. */
+static TIFF *open_tiff(const char *path, const char *mode)
+{
+	char *p = unixpath(path);
+	TIFF *t = TIFFOpen(p, mode);
+
+	free(p);
+	return t;
+}
 
 /* Number of pages (directories) in the TIFF, or -1 when it cannot be opened. */
 int stGetTIFPageCount(const char *path)
 {
-	TIFF *t = TIFFOpen(path, "r");
+	TIFF *t = open_tiff(path, "r");
 	int n;
 
 	if (!t)
@@ -71,7 +93,7 @@ static int copy_page(TIFF *in, TIFF *out)
 int brameRexHelperC(const char *in, const char *out, int start, int end, int append)
 {
 	struct stat st;
-	TIFF *src = TIFFOpen(in, "r"), *dst;
+	TIFF *src = open_tiff(in, "r"), *dst;
 	int n, done = 0;
 
 	if (!src)
@@ -83,7 +105,9 @@ int brameRexHelperC(const char *in, const char *out, int start, int end, int app
 		TIFFClose(src);
 		return -1;
 	}
-	dst = TIFFOpen(out, append == 1 && stat(out, &st) == 0 && st.st_size > 0 ? "a" : "w");
+	char *o = unixpath(out);
+	dst = TIFFOpen(o, append == 1 && stat(o, &st) == 0 && st.st_size > 0 ? "a" : "w");
+	free(o);
 	if (!dst) {
 		TIFFClose(src);
 		return -1;

@@ -298,7 +298,7 @@ namespace DebenuPDFLibraryDLL1613
             {
                 File.WriteAllBytes(pdf, Bytes(doc.Pdf));
                 string arguments = string.Format(CultureInfo.InvariantCulture, "-q -dNOPAUSE -dBATCH -dSAFER -sDEVICE={0} -r{1} -sPageList={2} \"-sOutputFile={3}\" \"{4}\"",
-                    device, dpi, pageRanges.Replace(" ", ""), fileName, pdf);
+                    device, dpi, pageRanges.Replace(" ", ""), fileName.Replace('\\', '/'), pdf);
                 using (Process gs = Process.Start(new ProcessStartInfo("gs", arguments) { UseShellExecute = false }))
                 {
                     gs.WaitForExit();
