@@ -4099,8 +4099,12 @@ namespace BrameRex
 
 			allInputsRemain = 0;
 
+			// Switching sets reloads the saved settings, so with one set the settings in use (such
+			// as folders given on the command line) are kept.
 			for (int j = 0;j < nOptionSets;j++) {
-				options.changeOptionSet(j);
+				if (nOptionSets > 1) {
+					options.changeOptionSet(j);
+				}
 
 				if (!options.isActive) {
 					continue;
@@ -4117,7 +4121,9 @@ namespace BrameRex
 				}
 			}
 
-			options.changeOptionSet(0);
+			if (nOptionSets > 1) {
+				options.changeOptionSet(0);
+			}
 
 			return allInputsRemain;
 		}
