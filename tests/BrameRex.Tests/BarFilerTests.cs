@@ -114,6 +114,14 @@ namespace BrameRex.Tests
 			}
 		}
 
+		/// <summary>
+		/// The output folder's files, a bar, then the exception folder's.
+		/// </summary>
+		public string Outcome()
+		{
+			return string.Join(" ", Pages("out")) + "|" + string.Join(" ", Pages("exc"));
+		}
+
 		public void Dispose()
 		{
 			Directory.Delete(Root, true);
@@ -159,7 +167,82 @@ namespace BrameRex.Tests
 				batch.Set("FixedInterval", 3);
 				batch.Run();
 
-				Assert.Equal(output + "|" + exceptions, string.Join(" ", batch.Pages("out")) + "|" + string.Join(" ", batch.Pages("exc")));
+				Assert.Equal(output + "|" + exceptions, batch.Outcome());
+			}
+		}
+	
+		[Fact]
+		public void TemplateTokensNameTheOutputs()
+		{
+			using (Batch batch = new Batch()) {
+				batch.Scan("four.tif", "AA-1001", null, "BB-3003", null);
+				batch.Set("outputTemplate", "%VALUES-%ORIG-%NPAGES-%PAGE-%DEST-%SEQ3");
+				batch.Run();
+
+				Assert.Equal("AA-1001-four-004-001-OUTPUT_FOLDER-001.tif:2 BB-3003-four-004-003-OUTPUT_FOLDER-001.tif:2|", batch.Outcome());
+			}
+		}
+
+		[Fact]
+		public void FiltersAndTheLookupTableMapTheValues()
+		{
+			using (Batch batch = new Batch()) {
+				batch.Scan("four.tif", "AA-1001", null, "BB-3003", null);
+				File.WriteAllText(batch.PathOf("table.csv"), "1001AA,Invoice\r\n");
+				batch.Set("RegexFilter1", "([A-Z]+)-([0-9]+)");
+				batch.Set("FormatFilter1", "{2}{1}");
+				batch.Set("UseLookupTable", true);
+				batch.Set("LookupFilePath", batch.PathOf("table.csv"));
+				batch.Set("LookupException", true);
+				batch.Run();
+
+				// BB-3003 becomes 3003BB, which the table lacks: that output is an exception.
+				Assert.Equal("Invoice.tif:2|four.tif:2", batch.Outcome());
+			}
+		}
+
+		/// <summary>
+		/// A value more than 100 away from the next expected one is a stray read and dropped (its
+		/// page stays with the document before it); a smaller gap sends the file to the exception
+		/// folder.
+		/// </summary>
+		[Theory]
+		[InlineData("1005.tif:1 1006.tif:2 1007.tif:1|", "1005", "1006", "1900", "1007")]
+		[InlineData("|seq.tif:3", "1005", "1006", "1009")]
+		public void SequentialValuesDropStrayReadsAndFailGaps(string expected, params string[] values)
+		{
+			using (Batch batch = new Batch()) {
+				batch.Scan("seq.tif", values);
+				batch.Set("SequentialValues", true);
+				batch.Run();
+
+				Assert.Equal(expected, batch.Outcome());
+			}
+		}
+	
+		[Fact]
+		public void SequenceNumbersKeepEqualNamesApart()
+		{
+			using (Batch batch = new Batch()) {
+				batch.Scan("a.tif", "AA-1001");
+				batch.Scan("b.tif", "AA-1001");
+				batch.Set("outputTemplate", "%VALUES_%SEQ3");
+				batch.Run();
+
+				Assert.Equal("AA-1001_001.tif:1 AA-1001_002.tif:1|", batch.Outcome());
+			}
+		}
+
+		[Fact]
+		public void AnyKeyLeavesTheProgramAnEvaluationCopy()
+		{
+			using (Batch batch = new Batch()) {
+				batch.Run();
+				Assert.True(batch.Filer.dmo);
+				batch.Options.LicenseKey = "0123456789ABCDEF0123456789ABCDEF";
+				batch.Filer.CheckLicense();
+				Assert.True(batch.Filer.dmo);
+				Assert.True(batch.Filer.dmoCopy);
 			}
 		}
 	}
