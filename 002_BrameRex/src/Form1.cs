@@ -228,6 +228,10 @@ namespace BrameRex
                 options.inputFolder = Args[0];
                 options.outputFolder = Args[1];
                 options.exceptionFolder = Args[2];
+                // The run saves the dialog's folders, so they are given the same three.
+                options.setInputFolder(Args[0]);
+                options.setOutputFolder(Args[1]);
+                options.setExceptionFolder(Args[2]);
                 autorun = true;
               
             }

@@ -783,6 +783,14 @@ namespace BrameRex
         {
             folderInput.Text = AttemptPathConversion(folder);
         }
+        public void setOutputFolder(string folder)
+        {
+            folderOutput.Text = AttemptPathConversion(folder);
+        }
+        public void setExceptionFolder(string folder)
+        {
+            folderException.Text = AttemptPathConversion(folder);
+        }
         public bool selectOutputFolder()
         {
             return selectFolder(folderOutput);
