@@ -303,9 +303,11 @@ namespace BrameRex
             // The tree wrapper has to exist before loadOldResults fills it further down.
             mytree = new myTree(this.treeView1);
 
-            // The window starts minimized and off the taskbar; OnShown decides whether it becomes
-            // visible.
-            hide(true);
+            // In autorun the window starts minimized and off the taskbar; OnShown decides whether it
+            // becomes visible. An interactive start is shown as built: under Mono the restore in
+            // OnShown recreates the window and loses its scaling, the Log tab and the label order.
+            if (autorun)
+                hide(true);
 
             timerSetup();
 
@@ -859,6 +861,7 @@ namespace BrameRex
             this.runToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.runToolStripMenuItem.Text = "Run";
             this.runToolStripMenuItem.ToolTipText = "Process the current input folder";
+            this.runToolStripMenuItem.Click += new System.EventHandler(this.buttonRun_Click);
             // 
             // stopToolStripMenuItem
             // 
@@ -866,6 +869,7 @@ namespace BrameRex
             this.stopToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.stopToolStripMenuItem.Text = "Stop";
             this.stopToolStripMenuItem.ToolTipText = "Stop the current process";
+            this.stopToolStripMenuItem.Click += new System.EventHandler(this.button2_Click);
             // 
             // settingsToolStripMenuItem
             // 
@@ -1032,7 +1036,7 @@ namespace BrameRex
             this.labelEvaluation.BackColor = System.Drawing.Color.Transparent;
             this.labelEvaluation.Location = new System.Drawing.Point(282, 9);
             this.labelEvaluation.Name = "labelEvaluation";
-            this.labelEvaluation.Size = new System.Drawing.Size(200, 13);
+            this.labelEvaluation.Size = new System.Drawing.Size(200, 16);
             this.labelEvaluation.TabIndex = 55;
             this.labelEvaluation.Text = "label15";
             this.labelEvaluation.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -1712,7 +1716,7 @@ namespace BrameRex
 
             
         // see if the previous results need clearing
-        if (options.clearTreeData)
+        if (options.clearTreeData && !barFiler.isActive())
         {
             // A new myTree is built over the emptied TreeView, and saved results are reloaded when
             // the settings allow it.
@@ -2523,7 +2527,7 @@ namespace BrameRex
         OpenFileDialog ofd = new OpenFileDialog();
         ofd.Title = "Select file(s) for processing";
         ofd.Multiselect = true;
-        ofd.Filter = "Input Files(*.TIF;*.TIFF;*.JPG;*.PDF)|*.TIF;*.TIFF;*.JPG;*.PDF";
+        ofd.Filter = "Input Files(*.TIF;*.TIFF;*.JPG;*.PDF)|*.TIF;*.TIFF;*.JPG;*.PDF;*.tif;*.tiff;*.jpg;*.pdf";
         ofd.RestoreDirectory = true;
 
         if (ofd.ShowDialog() == DialogResult.OK)
