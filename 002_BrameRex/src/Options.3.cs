@@ -1007,6 +1007,10 @@ namespace BrameRex
         {
             checkBoxUseSameFolder.Checked = v;
         }
+        public void setSplitMode(SPLITMODES mode)
+        {
+            comboSplitMode.SelectedIndex = (int)mode;
+        }
 
         /// <summary>
         /// The watch folder, move after processing and blank page boxes each appear on two pages;

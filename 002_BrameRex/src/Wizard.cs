@@ -2,8 +2,8 @@
  * The setup wizard, shown at the first start and from Settings > Setup Wizard. It takes the user
  * through what a first run needs: the input, output, exception and processed folders, chosen
  * through Options' own folder pickers and saved at once, then moving processed files and the split
- * mode, saved on Finish. The caller sets options and calls fillWithData before ShowDialog; nothing
- * is read back.
+ * mode, put in the Options dialog's controls and saved on Finish. The caller sets options and calls
+ * fillWithData before ShowDialog; nothing is read back.
  */
 using System;
 using System.Drawing;
@@ -123,17 +123,15 @@ namespace BrameRex
 		}
 
 		/// <summary>
-		/// Saves the options, then the split mode: the split mode list of Options is not reachable
-		/// from here, so the mode is written under the key SaveOptions uses and Options reloads it.
+		/// Puts the choices in the Options dialog's controls and saves them, as its Save does.
 		/// </summary>
 		private void buttonFinish_Click(object sender, EventArgs e)
 		{
 			options.setMoveAfterProcessing(checkBoxMove.Checked);
-			options.SaveOptions();
 			if (comboSplitMode.SelectedIndex >= 0) {
-				options.SetIniValue("splitMode2", comboSplitMode.SelectedIndex);
-				options.SetOptions();
+				options.setSplitMode((SPLITMODES)comboSplitMode.SelectedIndex);
 			}
+			options.SaveOptions();
 			Close();
 		}
 
