@@ -1055,10 +1055,8 @@ namespace BrameRex
         /// <summary>
         /// Lets the user pick a file for the box; on cancel the box keeps its text.
         /// </summary>
-        private void selectFile(TextBox t, string filter)
+        private void selectFile(TextBox t, OpenFileDialog fd)
         {
-            OpenFileDialog fd = new OpenFileDialog();
-            fd.Filter = filter;
             fd.FileName = t.Text;
             if (fd.ShowDialog() == DialogResult.OK)
             {
@@ -1066,18 +1064,17 @@ namespace BrameRex
                 isModified = true;
             }
         }
+        private void selectFile(TextBox t, string filter)
+        {
+            selectFile(t, new OpenFileDialog { Filter = filter });
+        }
         private void buttonLookUpBrowse_Click(object sender, EventArgs e)
         {
             selectFile(textBoxLookUpPath, "Look up tables (*.csv;*.tsv;*.txt)|*.csv;*.tsv;*.txt|All files (*.*)|*.*");
         }
         private void buttonCertificateBrowse_Click(object sender, EventArgs e)
         {
-            openCertificateFileDialog.FileName = textBoxSignPfxFile.Text;
-            if (openCertificateFileDialog.ShowDialog() == DialogResult.OK)
-            {
-                textBoxSignPfxFile.Text = openCertificateFileDialog.FileName;
-                isModified = true;
-            }
+            selectFile(textBoxSignPfxFile, openCertificateFileDialog);
         }
         // each Select link on the Batches page picks the command for its hook
         private const string commandFilter = "Commands (*.bat;*.cmd;*.exe)|*.bat;*.cmd;*.exe|All files (*.*)|*.*";

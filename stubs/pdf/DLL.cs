@@ -431,24 +431,9 @@ namespace DebenuPDFLibraryDLL1613
                 return 12;
             if (!File.Exists(inputFileName))
                 return 2;
-            PdfDocument pdf;
-            byte[] data;
-            try
-            {
-                data = File.ReadAllBytes(inputFileName);
-            }
-            catch (Exception)
-            {
-                return 3;
-            }
-            try
-            {
-                pdf = PdfReader.Open(new MemoryStream(data), openPassword ?? "", PdfDocumentOpenMode.Modify);
-            }
-            catch (Exception)
-            {
-                return Encrypted(data) ? 4 : 3;
-            }
+            PdfDocument pdf = Open(instances[id], inputFileName, openPassword, PdfDocumentOpenMode.Modify);
+            if (pdf == null)
+                return instances[id].LastError == ErrPassword ? 4 : 3;
             if (!File.Exists(pfxFileName))
                 return 5;
             byte[] pfx = File.ReadAllBytes(pfxFileName);
@@ -470,6 +455,7 @@ namespace DebenuPDFLibraryDLL1613
             }
             if (!certificate.HasPrivateKey)
                 return 9;
+            byte[] data;
             try
             {
                 DigitalSignatureHandler.ForDocument(pdf, new PdfSharpDefaultSigner(certificate, PdfMessageDigestType.SHA256),
