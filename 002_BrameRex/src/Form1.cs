@@ -2509,12 +2509,12 @@ namespace BrameRex
     }
 
     /// <summary>
-    /// Empties the TreeView but keeps the existing myTree object, unlike runprocess, which builds a
-    /// new one.
+    /// Empties the TreeView and, as runprocess does, builds a new myTree over it.
     /// </summary>
     private void clearToolStripMenuItem_Click(object sender, EventArgs e)
     {
         treeView1.Nodes.Clear();
+        mytree = new myTree(this.treeView1);
     }
 
     /// <summary>

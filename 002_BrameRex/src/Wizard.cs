@@ -1,6 +1,6 @@
 /*
  * The setup wizard, shown at the first start and from Settings > Setup Wizard. It takes the user
- * through what a first run needs: the input, output, exception and processed folders, chosen
+ * through what a first run needs: the input, output, exception, processed and log folders, chosen
  * through Options' own folder pickers and saved at once, then moving processed files and the split
  * mode, put in the Options dialog's controls and saved on Finish. The caller sets options and calls
  * fillWithData before ShowDialog; nothing is read back.
@@ -16,7 +16,7 @@ namespace BrameRex
 		public Options options;
 
 		private TabControl tabs = new TabControl();
-		private TextBox[] boxes = new TextBox[4];
+		private TextBox[] boxes = new TextBox[5];
 		private CheckBox checkBoxMove = new CheckBox();
 		private ComboBox comboSplitMode = new ComboBox();
 		private Button buttonBack = new Button();
@@ -42,16 +42,16 @@ namespace BrameRex
 				"Folders are saved as soon as they are chosen, the rest by Finish. Everything can be changed later under Settings > Options.");
 
 			page = addPage("Folders");
-			string[] names = { "Input folder (files to process)", "Output folder (renamed and split files)", "Exception folder (files that could not be processed)", "Processed folder (input files after processing)" };
-			for (int i = 0; i < 4; i++) {
-				addLabel(page, 6 + i * 46, 420, 16, names[i]);
-				boxes[i] = new TextBox { Location = new Point(10, 23 + i * 46), Size = new Size(330, 20), ReadOnly = true };
-				Button browse = new Button { Location = new Point(346, 21 + i * 46), Size = new Size(80, 24), Text = "Browse...", Tag = i };
+			string[] names = { "Input folder (files to process)", "Output folder (renamed and split files)", "Exception folder (files that could not be processed)", "Processed folder (input files after processing)", "Log folder (log and results)" };
+			for (int i = 0; i < 5; i++) {
+				addLabel(page, 4 + i * 36, 420, 14, names[i]);
+				boxes[i] = new TextBox { Location = new Point(10, 18 + i * 36), Size = new Size(330, 20), ReadOnly = true };
+				Button browse = new Button { Location = new Point(346, 16 + i * 36), Size = new Size(80, 24), Text = "Browse...", Tag = i };
 				browse.Click += buttonBrowse_Click;
 				page.Controls.Add(boxes[i]);
 				page.Controls.Add(browse);
 			}
-			checkBoxMove.Location = new Point(10, 190);
+			checkBoxMove.Location = new Point(10, 196);
 			checkBoxMove.Size = new Size(420, 20);
 			checkBoxMove.Text = "Move input files to the processed folder after processing";
 			page.Controls.Add(checkBoxMove);
@@ -105,6 +105,7 @@ namespace BrameRex
 			boxes[1].Text = options.outputFolder;
 			boxes[2].Text = options.exceptionFolder;
 			boxes[3].Text = options.processedFolder;
+			boxes[4].Text = options.logFolder;
 		}
 
 		private void buttonBrowse_Click(object sender, EventArgs e)
@@ -115,6 +116,7 @@ namespace BrameRex
 				case 1: chosen = options.selectOutputFolder(); break;
 				case 2: chosen = options.selectExceptionFolder(); break;
 				case 3: chosen = options.selectProcessedFolder(); break;
+				case 4: chosen = options.selectLogFolder(); break;
 			}
 			if (chosen) {
 				options.SaveOptions();
