@@ -68,6 +68,22 @@ namespace BrameRex.Tests
 		}
 
 		[Fact]
+		public void OnceTheLogFileAndTheEventLogFailLoggingStopsRatherThanThrowingAgain()
+		{
+			InstallInfo.logFile = "no-such-folder/BarFilerService.txt";
+			Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:/proc/no-such-folder");
+			BarFilerService service = new BarFilerService();
+			try {
+				// The first failure reaches OnStart; a later log line, as at pause, tries neither log.
+				Assert.ThrowsAny<Exception>(() => typeof(BarFilerService).GetMethod("OnStart", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { new string[0] }));
+				typeof(BarFilerService).GetMethod("OnPause", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, null);
+			} finally {
+				Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+				service.Dispose();
+			}
+		}
+
+		[Fact]
 		public void WithoutLicenceTheServiceLogsTheRefusalAndTouchesNoInput()
 		{
 			InstallInfo.setValues(7);

@@ -223,7 +223,7 @@ namespace BrameRex
 
         public void AddText(String text, bool addDateTime)
         {
-            FileStream fstr;
+            FileStream fstr = null;
             StreamWriter fsw;
 
             lock (thisLock)
@@ -252,11 +252,14 @@ namespace BrameRex
                 }
                 catch (Exception e)
                 {
-                    // Event log writes are not caught here. An exception from them reaches the
-                    // caller of AddText.
+                    // The log file is released, and logging disabled before the event log is
+                    // written. Event log writes are not caught here. An exception from them
+                    // reaches this caller of AddText only.
+                    if (fstr != null)
+                        fstr.Close();
+                    loggingError = true;
                     AddToSystemLog("Failed to write line to "+InstallInfo.logFile+" log file: " + e.ToString());
                     AddToSystemLog("Further logging has been disabled");
-                    loggingError = true;
                 }
             }
         }
@@ -314,10 +317,11 @@ namespace BrameRex
 
                 AddText("BarFilerService: next run in "+timerInterval.ToString()+" minute(s)\r\n");
 
-                timer1.Enabled = true;
                 // Minutes are converted to milliseconds, e.g. 5 gives 300000. A value of zero or
-                // less makes Interval throw, which lands in the catch below.
+                // less makes Interval throw, which lands in the catch below before the timer is
+                // enabled.
                 timer1.Interval = timerInterval * 60 * 1000;
+                timer1.Enabled = true;
                 timer1.Start();
             }
             catch (Exception e)
