@@ -349,13 +349,13 @@ namespace BrameRex
 			}
 
 			AddText("Executing command: " + command + " /c " + commandArray[0] + "\r\n");
-			// Output and error are redirected in every case but read only when logBatchOutput is
-			// set, in which case they are read asynchronously line by line.
+			// Output and error are redirected only when logBatchOutput is set, in which case they
+			// are read asynchronously line by line; an unread pipe would stall the command.
 			Process rc = System.Diagnostics.Process.Start(new ProcessStartInfo(command, "/c " + commandString) {
 				CreateNoWindow = true,
 				UseShellExecute = false,
-				RedirectStandardError = true,
-				RedirectStandardOutput = true
+				RedirectStandardError = options.logBatchOutput,
+				RedirectStandardOutput = options.logBatchOutput
 			});
 
 			if (options.logBatchOutput) {
@@ -936,6 +936,7 @@ namespace BrameRex
 			// is not interrupted by logging.
 			try {
 				pwriter.Close();
+				logging = false;
 
 				if (options.saveResultsTree && mainForm != null) {
 					mainForm.SaveDataTree(options.treeViewFile);
@@ -1022,8 +1023,8 @@ namespace BrameRex
 				append = true;
 			}
 
-			StreamReader reader = new StreamReader(temp);
-			StreamWriter writer = new StreamWriter(outputResultsPath, true);
+			using StreamReader reader = new StreamReader(temp);
+			using StreamWriter writer = new StreamWriter(outputResultsPath, true);
 
 			FileInfo fileInfo = new FileInfo(outputImagePath);
 
@@ -1267,7 +1268,7 @@ namespace BrameRex
 			}
 			barcode.MedianFilter = options.medianFilter;
 			barcode.MultipleRead = true;
-			barcode.LoadXMLSettings("<PdfImageExtractOptions>7</1>");      // 7: Correct inverted image, 5: Don't create images smaller than 100 bytes
+			barcode.LoadXMLSettings("<PdfImageExtractOptions>7</PdfImageExtractOptions>");      // 7: Correct inverted image, 5: Don't create images smaller than 100 bytes
 
 			// User-supplied XML settings are applied after the built-in ones, so they override
 			// anything set above but not LineJump, numeric reading, page number, scan zone,
@@ -1538,10 +1539,14 @@ namespace BrameRex
 			// discard discarded items
 			string[] tVal;
 			int[] tPage;
+			Rectangle[] tRect;
+			string[] tInfo;
 			int j;
 
 			tVal = new string[nBarcodes];
 			tPage = new int[nBarcodes];
+			tRect = new Rectangle[nBarcodes];
+			tInfo = new string[nBarcodes];
 			j = 0;
 
 			for (i = 1; i <= nBarcodes; i++) {
@@ -1551,14 +1556,18 @@ namespace BrameRex
 				} else {
 					tVal[j] = getBarString(i);
 					tPage[j] = getBarStringPage(i);
+					tRect[j] = getBarStringRect(i);
+					tInfo[j] = barcodeInfos[i - 1];
 					j++;
 				}
 			}
 
-			// The value and page arrays are replaced by the kept entries and nBarcodes shrinks to
-			// match, so later lookups by barcode number skip the dropped reads.
+			// The value, page, rectangle and info arrays are replaced by the kept entries and
+			// nBarcodes shrinks to match, so later lookups by barcode number skip the dropped reads.
 			barcodeValues = tVal;
 			barcodePages = tPage;
+			barcodeRects = tRect;
+			barcodeInfos = tInfo;
 			nBarcodes = j;
 
 			return true;
@@ -2680,8 +2689,7 @@ namespace BrameRex
 				if (tmrState.currentOutputFileType == FILETYPES.TIFF) {
 					AddLog(tmrState, TREENODETYPE.OUTPUT, LOGTYPES.INFO, "Converting PDF to TIFF");
 
-					convertPDFToTIFF(tmrState, oldPath, newPath, start, end);
-					return true;
+					return convertPDFToTIFF(tmrState, oldPath, newPath, start, end);
 				} else if (createSplitFile || options.appendFiles) {
 					splitPDFFile(tmrState, oldPath, newPath, start, end);
 					return true;
@@ -2875,7 +2883,10 @@ namespace BrameRex
 				// An empty relative path means token replacement threw or the template came out
 				// empty.
 				if (tmrState.currentOutputRelativePath.Length == 0) {
-					renameSplitFileX(tmrState, f, barcodeValues, page, lastPage, fileIndex, deleteOK, -1, RENAME_DESTINATIONS.EXCEPTION_FOLDER);
+					// An exception output that cannot be named is logged and dropped, as below.
+					if (dest != RENAME_DESTINATIONS.EXCEPTION_FOLDER) {
+						renameSplitFileX(tmrState, f, barcodeValues, page, lastPage, fileIndex, deleteOK, -1, RENAME_DESTINATIONS.EXCEPTION_FOLDER);
+					}
 					AddLog(tmrState, TREENODETYPE.OUTPUT, LOGTYPES.ERROR, "Output name template evaluates to an empty string");
 					return;
 
@@ -3921,6 +3932,7 @@ namespace BrameRex
 					// so that files are not the expected size
 
 					qp.RemoveDocument(extractedDocument);
+					qp.RemoveDocument(sourceDocument);
 				} else {
 					// Otherwise the blank-free range is extracted straight from the input file
 					// into the output.
@@ -3965,7 +3977,8 @@ namespace BrameRex
 
 					// The first row whose first field equals the value exactly, case included,
 					// wins and its second field is returned; row ABC,Invoice maps ABC to Invoice.
-					if (table[0] == value) {
+					// A row without a second field maps nothing.
+					if (table.Length > 1 && table[0] == value) {
 						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.INFO, "Mapped <" + value + "> to <" + table[1] + "> using look up table");
 
 						return table[1];
@@ -4386,7 +4399,7 @@ namespace BrameRex
 
 			// Once a state reports stopped, its counts are added to the totals for all batches.
 			if (s.stopped) {
-				allInputsCreated += s.count;
+				allInputsCreated += s.created;
 				allInputsRemain -= s.totalInputCount;
 				allInputsExceptions += s.exceptions;
 			}

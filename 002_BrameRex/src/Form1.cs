@@ -327,6 +327,7 @@ namespace BrameRex
             // The handler is attached before calcInputFileCount, because that call may start the
             // worker at once.
             backgroundWorker1.DoWork += new DoWorkEventHandler(this.backgroundWorker1_DoWork);
+            backgroundWorker1.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
             calcInputFileCount();
 
             setToolTips();
@@ -398,6 +399,7 @@ namespace BrameRex
 
             options.setInputFolder(folder);
             options.SaveOptions();
+            timerSetup();
 
             calcInputFileCount();
         }
@@ -1304,11 +1306,20 @@ namespace BrameRex
 
         /// <summary>
         /// Runs on a thread-pool thread, so the engine's file count is worked out without blocking
-        /// the window; the result goes into the Remain box.
+        /// the window; the result goes into the Remain box once the worker completes.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            textBoxTotal.Text = barFiler.getInputFiles().ToString();
+            e.Result = barFiler.getInputFiles().ToString();
+        }
+
+        /// <summary>
+        /// Runs on the UI thread, which owns the box.
+        /// </summary>
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null)
+                textBoxTotal.Text = (string)e.Result;
         }
 
         /// <summary>
@@ -2591,6 +2602,7 @@ namespace BrameRex
         if (options.selectInputFolder())
         {
             options.SaveOptions();
+            timerSetup();
             calcInputFileCount();
         }
     }
@@ -2628,6 +2640,7 @@ namespace BrameRex
         if (options.selectInputFolder())
         {
             options.SaveOptions();
+            timerSetup();
             calcInputFileCount();
         }
     }

@@ -182,7 +182,7 @@ namespace BrameRex
                     seqUse = SeqUseTypes.OutputFileNumber;
 
                 // Runs in both modes, so the registry key is created even during a file export.
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(getRegKeyStr());
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(getRegKeyStr()).Close();
                 SetIniValue("settingsVersion", 1);
                 SetIniValue("outputTemplate", outputTemplate);
                 SetIniValue("fixedIntervalExceptionTemplate", fixedIntervalExceptionTemplate);
@@ -432,9 +432,7 @@ namespace BrameRex
                 blankPageStandardDeviation = trackBarBlankPage.Value;
 
                 SetIniValue("BlankPageSensitivity", (int)blankPageStandardDeviation);
-                blankPageMargin = trackBarBlankPage.Value;
-                // The stored margin value is taken from the numeric up-down control, not from the
-                // blankPageMargin field set just above.
+                blankPageMargin = (int)numericUpDownBlankPageMargin.Value;
                 SetIniValue("BlankPageMargin", (int)numericUpDownBlankPageMargin.Value);
 
                 signPDF = checkBoxSignPDF.Checked;

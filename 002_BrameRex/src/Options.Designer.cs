@@ -608,7 +608,7 @@ namespace BrameRex {
                     throw new System.ComponentModel.Win32Exception( retval );
                 }
                 IntPtr pStructure = new IntPtr( pBase.ToInt64() + IntPtr.Size );
-                retVal = Marshal.PtrToStringAuto( pStructure, nLength );
+                retVal = Marshal.PtrToStringAuto( pStructure, ( nLength - IntPtr.Size ) / sizeof( char ) );
                 retVal = retVal.Substring( 0, retVal.IndexOf( '\0' ) );
             }
             finally

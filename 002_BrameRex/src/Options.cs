@@ -162,6 +162,8 @@ namespace BrameRex
 		private void setRegKey(string property)
 		{
 			AddDebug("Options: setRegKey: " + property + "\r\n");
+			if (regKey != null)
+				regKey.Close();
 			regKey = Microsoft.Win32.Registry.CurrentUser;
 			int i = 0;
 			for(; i < globalPoperties.Length ; i++)

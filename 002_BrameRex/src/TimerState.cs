@@ -239,6 +239,7 @@ namespace BrameRex
          temp.stopped = stopped;
          temp.splitting = splitting;
          temp.running = running;
+         temp.paused = paused;
          temp.currentBarcodePage = currentBarcodePage;
          temp.index = index;
          temp.totalInputSize = totalInputSize;

@@ -143,8 +143,10 @@ namespace BrameRex
         {
             myNode n = FindKey(key);
             if (n == null) return false;
-            // Removes the first child with this key from Nodes and returns false when none
-            // matches.
+            // Removes the first child with this key from Nodes, and its shown node from the
+            // control, and returns false when none matches.
+            if (n.treenode != null)
+                n.treenode.Remove();
             return Nodes.Remove(n);
         }
 

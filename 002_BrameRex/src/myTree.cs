@@ -56,12 +56,14 @@ namespace BrameRex
         }
 
         /// <summary>
-        /// Only root is replaced. batchNode, currentFileNode and summaryNode keep pointing at nodes
-        /// of the previous tree until getBatchNode and getCurrentFileNode reassign them.
+        /// Only root is replaced, on the same TreeView. batchNode, currentFileNode and summaryNode
+        /// keep pointing at nodes of the previous tree until getBatchNode and getCurrentFileNode
+        /// reassign them.
         /// </summary>
         public void Clear()
         {
             root = new myNode();
+            root.treeview = treeview;
         }
 
         /// <summary>
@@ -89,9 +91,13 @@ namespace BrameRex
             }
         }
 
+        /// <summary>
+        /// The root has no TreeNode, so each top-level node is rebuilt in turn.
+        /// </summary>
         public void refreshTreeView()
         {
-            refreshTreeView(root);
+            foreach (myNode n in root.Nodes)
+                refreshTreeView(n);
         }
 
         /// <summary>
@@ -253,7 +259,7 @@ namespace BrameRex
 
         public void LoadTree(string filename)
         {
-            LoadTree(filename, null);
+            LoadTree(filename, root);
         }
 
         public static int getSplitPcnt(TimerState s)
@@ -330,13 +336,13 @@ namespace BrameRex
                 // create new file node
                 currentFileNode = n = batchNode.Add(s.currentInputFile.FullName, s.currentInputFileRelativePath, visible);
                 // Auto-scroll is skipped while the tree has focus, so the view does not jump while
-                // the user works in it. The batch is expanded when it has exactly one child after
-                // the add.
+                // the user works in it. The batch is expanded when it has exactly two children
+                // after the add: the "Processing" line and its first file.
                 if (treeview != null)
                 {
                     if (!treeview.Focused)
                         n.EnsureVisible();
-                    if (batchNode.Nodes.Count == 1)
+                    if (batchNode.Nodes.Count == 2)
                         batchNode.Expand();
                 }
             }
@@ -460,12 +466,15 @@ namespace BrameRex
             updateFileNodeText(s, myn);
 
             // add warning and error messages for regular files
+            // The error is updated first, so its reset to black cannot hide a warning's red.
             if (s.nodeType == TREENODETYPE.INPUT || s.logType == LOGTYPES.BARCODE_INFO)
             {
-                updateWarning(s, myn);
                 updateError(s, myn);
+                updateWarning(s, myn);
                 updateBarcodeInfo(s, myn);
             }
+            // Shows the file node's new text, tag and colour.
+            myn.updateTreeNode();
 
             // let caller decide when to update for updateTreeView calls
             if (s.scanning)

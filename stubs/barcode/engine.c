@@ -94,8 +94,8 @@ static const struct { const char *name; int type; size_t off; } props[] = {
 #undef F
 };
 
-/* Strings come in as managed byte[] with no NUL after them. On 64-bit Mono the array's 32-bit
-   length sits 8 bytes before its first element; a terminated array is one byte longer. */
+/* Strings come in as managed byte[] ending in a NUL. On 64-bit Mono the array's 32-bit length
+   sits 8 bytes before its first element and also bounds the copy. */
 static char *instr(const char *p)
 {
 	size_t n;

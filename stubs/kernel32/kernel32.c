@@ -16,8 +16,8 @@
 #define ERROR_MOD_NOT_FOUND 126
 #define ERROR_PROC_NOT_FOUND 127
 
-/* LoadLibrary gets the name as a managed byte[] with no NUL after it. On 64-bit Mono the array's
-   32-bit length sits 8 bytes before its first element; a terminated array is one byte longer. */
+/* LoadLibrary gets the name as a managed byte[] ending in a NUL. On 64-bit Mono the array's
+   32-bit length sits 8 bytes before its first element and also bounds the copy. */
 static char *instr(const char *p)
 {
 	size_t n = strlen(p);

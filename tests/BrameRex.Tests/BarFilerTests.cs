@@ -234,6 +234,62 @@ namespace BrameRex.Tests
 		}
 
 		[Fact]
+		public void ExceptionNameThatComesOutEmptyIsLoggedNotRetried()
+		{
+			using (Batch batch = new Batch()) {
+				batch.Scan("none.tif", null, null);
+				batch.Set("exceptionTemplate", "%VAL1");
+				batch.Set("ErrorOnBlankUsedVAL", true);
+				batch.Run();
+
+				Assert.Equal("|", batch.Outcome());
+				Assert.Contains("Output name template evaluates to an empty string", File.ReadAllText(batch.PathOf("log/bardecodefiler.log")));
+			}
+		}
+
+		[Fact]
+		public void HookOutputThatIsNotLoggedDoesNotStallTheBatch()
+		{
+			using (Batch batch = new Batch()) {
+				batch.Scan("one.tif", "AA-1001");
+				string hook = batch.PathOf("hook.sh");
+				File.WriteAllText(hook, "#!/bin/sh\nhead -c 300000 /dev/zero\n");
+				Process.Start("chmod", "+x " + hook).WaitForExit();
+				batch.Set("CmdAlternative", hook);
+				batch.Set("CmdPreRun", "hook");
+				batch.Set("LogBatchOutput", false);
+				batch.Run();
+
+				Assert.Equal("AA-1001.tif:1|", batch.Outcome());
+			}
+		}
+
+		[Fact]
+		public void PdfSplitWithImagesClearedLeavesNoDocumentLoaded()
+		{
+			using (Batch batch = new Batch()) {
+				batch.Scan("four.tif", "AA-1001", null, "BB-3003", null);
+				string tif = Path.Combine(batch.PathOf("in"), "four.tif");
+				Process.Start("tiff2pdf", "-o " + Path.ChangeExtension(tif, ".pdf") + " " + tif).WaitForExit();
+				File.Delete(tif);
+				batch.Set("ClearUnusedImages", true);
+				batch.Run();
+
+				Assert.Equal("AA-1001.pdf:0 BB-3003.pdf:0|", batch.Outcome());
+				DebenuPDFLibraryDLL1613.PDFLibrary qp = (DebenuPDFLibraryDLL1613.PDFLibrary)typeof(BarFiler).GetField("qp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(batch.Filer);
+				Assert.Equal(0, qp.SelectedDocument());
+			}
+		}
+
+		[Fact]
+		public void SnapshotOfAPausedStateEqualsItsSource()
+		{
+			TimerState s = new TimerState();
+			s.paused = true;
+			Assert.True(s.duplicate().compareEvents(s));
+		}
+
+		[Fact]
 		public void AnyKeyLeavesTheProgramAnEvaluationCopy()
 		{
 			using (Batch batch = new Batch()) {

@@ -62,6 +62,7 @@ namespace BrameRex.Tests
 			};
 			options.Shown += delegate {
 				Select(options, @"Output Files\Exception Handling");
+				((NumericUpDown)options.Controls.Find("numericUpDownBlankPageMargin", true)[0]).Value = 12;
 				answer.Start();
 				Click(options, "buttonEditExtemplate");
 				Click(options, "buttonSave");
@@ -71,10 +72,12 @@ namespace BrameRex.Tests
 				options.optionButtonClicked = true;
 				options.DoShowDialog();
 				Assert.Equal("%VAL1_%SEQ3", options.exceptionTemplate);
+				Assert.Equal(12, options.blankPageMargin);
 
 				Options loaded = new Options(false, PRODUCT.DRAVOTRA);
 				loaded.SetOptions();
 				Assert.Equal("%VAL1_%SEQ3", loaded.exceptionTemplate);
+				Assert.Equal(12, loaded.blankPageMargin);
 				// The defaults go through a save unchanged, the zone still the full page.
 				Assert.True(loaded.replaceTokens);
 				Assert.Equal(100, loaded.rightPos);

@@ -1727,13 +1727,13 @@ namespace TalmeFen
         }
 
         /// <summary>
-        /// Encodes as UTF-8 and returns exactly the encoded bytes; for example, é becomes the two
-        /// bytes 0xC3 0xA9. A null string throws ArgumentNullException. Every path, key, pattern
-        /// and password sent to the engine passes through here.
+        /// Encodes as UTF-8 and adds the zero byte that ends a C string; for example, é becomes the
+        /// bytes 0xC3 0xA9 0x00. A null string throws ArgumentNullException. Every path, key,
+        /// pattern and password sent to the engine passes through here.
         /// </summary>
         private byte[] StrToByteArray(string str)
         {
-            return System.Text.Encoding.UTF8.GetBytes(str);
+            return System.Text.Encoding.UTF8.GetBytes(str + "\0");
         }
 
         // Functions
@@ -2052,11 +2052,11 @@ namespace TalmeFen
             }
 
             // Fallback path: GetHbitmap creates a separate GDI bitmap, which this method owns and
-            // deletes after the scan.
+            // deletes after the scan; the locked data is not used, so it is unlocked first.
+            bmp.UnlockBits(bmData);
             IntPtr hBmp = bmp.GetHbitmap();
             if (hBmp == IntPtr.Zero)
             {
-                bmp.UnlockBits(bmData);
                 return (-1);
             }
             int res = mtScanBarCodeFromBitmap(hBarcode, hBmp);
