@@ -71,7 +71,7 @@ namespace BrameRex.Tests
 			Run("/usr/bin/convert", string.Join(" ", files) + " -type bilevel -density 100 -units PixelsPerInch -compress group4 " + Path.Combine(PathOf("in"), name));
 		}
 
-		static void Run(string tool, string args)
+		public static void Run(string tool, string args)
 		{
 			using (Process p = Process.Start(new ProcessStartInfo(tool, args) { UseShellExecute = false })) {
 				p.WaitForExit();
@@ -254,7 +254,7 @@ namespace BrameRex.Tests
 				batch.Scan("one.tif", "AA-1001");
 				string hook = batch.PathOf("hook.sh");
 				File.WriteAllText(hook, "#!/bin/sh\nhead -c 300000 /dev/zero\n");
-				Process.Start("chmod", "+x " + hook).WaitForExit();
+				Batch.Run("chmod", "+x " + hook);
 				batch.Set("CmdAlternative", hook);
 				batch.Set("CmdPreRun", "hook");
 				batch.Set("LogBatchOutput", false);
@@ -270,7 +270,7 @@ namespace BrameRex.Tests
 			using (Batch batch = new Batch()) {
 				batch.Scan("four.tif", "AA-1001", null, "BB-3003", null);
 				string tif = Path.Combine(batch.PathOf("in"), "four.tif");
-				Process.Start("tiff2pdf", "-o " + Path.ChangeExtension(tif, ".pdf") + " " + tif).WaitForExit();
+				Batch.Run("tiff2pdf", "-o " + Path.ChangeExtension(tif, ".pdf") + " " + tif);
 				File.Delete(tif);
 				batch.Set("ClearUnusedImages", true);
 				batch.Run();
