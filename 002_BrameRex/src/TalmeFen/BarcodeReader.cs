@@ -1520,11 +1520,11 @@ namespace TalmeFen
         /// </summary>
         private IntPtr myLoadLibrary(string dllName)
         {
-            IntPtr hsoft;
+            IntPtr hModule;
 
-            if ((hsoft = LoadLibrary(StrToByteArray(dllName))) != IntPtr.Zero)
+            if ((hModule = LoadLibrary(StrToByteArray(dllName))) != IntPtr.Zero)
             {
-                return hsoft;
+                return hModule;
             }
 
             // LOAD_LIBRARY_SEARCH_DLL_LOAD_DIR adds the loaded DLL's own folder to the search for
@@ -1533,9 +1533,9 @@ namespace TalmeFen
             // DLL-load-dir flag.
             LoadLibraryFlags flags = LoadLibraryFlags.LOAD_LIBRARY_SEARCH_DLL_LOAD_DIR | LoadLibraryFlags.LOAD_LIBRARY_SEARCH_DEFAULT_DIRS;
 
-            if ((hsoft = LoadLibraryEx(dllName, IntPtr.Zero, flags)) != IntPtr.Zero)
+            if ((hModule = LoadLibraryEx(dllName, IntPtr.Zero, flags)) != IntPtr.Zero)
             {
-                return hsoft;
+                return hModule;
             }
 
             return IntPtr.Zero;
@@ -1558,10 +1558,10 @@ namespace TalmeFen
                 pdflib = "DebenuPDFLibrary64DLL.dll";
             }
 
-            string softdll = "ZenrorioBarcodeDLL.dll";
+            string engineDll = "ZenrorioBarcodeDLL.dll";
             if (IntPtr.Size == 8)
             {
-                softdll = "ZenrorioBarcode64DLL.dll";
+                engineDll = "ZenrorioBarcode64DLL.dll";
             }
 
             // A separator is added only to a non-empty folder, so an empty folder leaves bare
@@ -1572,19 +1572,17 @@ namespace TalmeFen
                 rootFolder += "\\";
             }
 
-            IntPtr hsoft;
-
             // First attempt, from rootFolder itself.
-            if ((hZenrorioBarcodeDLL = hsoft = myLoadLibrary(rootFolder + softdll)) == IntPtr.Zero)
+            if ((hZenrorioBarcodeDLL = myLoadLibrary(rootFolder + engineDll)) == IntPtr.Zero)
             {
                 // rootFolder is reassigned rather than only used for the retry, so when the bin
                 // fallback succeeds, the PDF and helper libraries below are also taken from bin.
                 rootFolder = rootFolder + @"bin\";
-                if ((hZenrorioBarcodeDLL = myLoadLibrary(rootFolder + softdll)) == IntPtr.Zero)
+                if ((hZenrorioBarcodeDLL = myLoadLibrary(rootFolder + engineDll)) == IntPtr.Zero)
                 {
                     // The engine is mandatory. Unlike the helpers, its failure ends construction,
                     // and the message names the file and the folder last tried.
-                    throw (new DllNotFoundException("Failed to load " + softdll + " from " + rootFolder));
+                    throw (new DllNotFoundException("Failed to load " + engineDll + " from " + rootFolder));
                 }
             }
 
@@ -1869,15 +1867,9 @@ namespace TalmeFen
         /// </summary>
         public byte[] GetBarStringBytes(int nBarcode)
         {
-            IntPtr ptr;
-            string out_str;
+            string out_str = Marshal.PtrToStringAnsi(mtGetBarString(hBarcode, (Int16)nBarcode));
 
-            ptr = mtGetBarString(hBarcode, (Int16)nBarcode);
-            out_str = Marshal.PtrToStringAnsi(ptr);
-
-            byte[] arr = System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(out_str);
-
-            return (arr);
+            return (System.Text.Encoding.GetEncoding("ISO-8859-1").GetBytes(out_str));
         }
 
         /// <summary>
@@ -1930,10 +1922,7 @@ namespace TalmeFen
             }
             else
             {
-                IntPtr ptr; string out_str;
-                ptr = mtGetBarString(hBarcode, (Int16)nBarcode);
-                out_str = Marshal.PtrToStringAnsi(ptr);
-                return (out_str);
+                return (Marshal.PtrToStringAnsi(mtGetBarString(hBarcode, (Int16)nBarcode)));
             }
         }
 
@@ -1943,10 +1932,7 @@ namespace TalmeFen
         /// </summary>
         public string GetBarStringType(int nBarcode)
         {
-            IntPtr ptr; string out_str;
-            ptr = mtGetBarStringType(hBarcode, (Int16)nBarcode);
-            out_str = Marshal.PtrToStringAnsi(ptr);
-            return (out_str);
+            return (Marshal.PtrToStringAnsi(mtGetBarStringType(hBarcode, (Int16)nBarcode)));
         }
 
         /// <summary>
@@ -1961,8 +1947,7 @@ namespace TalmeFen
             int top = mtGetBarStringTly(hBarcode, (Int16)nBarcode);
             int right = mtGetBarStringBrx(hBarcode, (Int16)nBarcode);
             int bottom = mtGetBarStringBry(hBarcode, (Int16)nBarcode);
-            Rectangle rect = new Rectangle(left, top, right - left, bottom - top);
-            return (rect);
+            return (new Rectangle(left, top, right - left, bottom - top));
         }
 
         /// <summary>
@@ -1996,9 +1981,9 @@ namespace TalmeFen
             return (mtGetBarStringDirection(hBarcode, (Int16)nBarCode));
         }
 
-        public int GetBarStringPage(int n)
+        public int GetBarStringPage(int nBarcode)
         {
-            return (mtGetBarStringPage(hBarcode, (Int16)n));
+            return (mtGetBarStringPage(hBarcode, (Int16)nBarcode));
         }
 
         /// <summary>
@@ -2012,7 +1997,7 @@ namespace TalmeFen
         {
             SetProperties();
 
-            PixelFormat f = bmp.PixelFormat;
+            PixelFormat lockFormat = bmp.PixelFormat;
             Int16 bits;
             if (bmp.PixelFormat == PixelFormat.Format1bppIndexed)
             {
@@ -2027,12 +2012,12 @@ namespace TalmeFen
                 // Both the bit count and the lock format change here, so the engine's 24-bit
                 // reading matches the converted pixels. A 32-bit ARGB source loses its alpha in
                 // the conversion.
-                bits = 24; f = PixelFormat.Format24bppRgb;
+                bits = 24; lockFormat = PixelFormat.Format24bppRgb;
             }
-            Rectangle r = new Rectangle(0, 0, bmp.Width, bmp.Height);
+            Rectangle lockRect = new Rectangle(0, 0, bmp.Width, bmp.Height);
             // A read-only lock, because the engine only reads the pixels. Until UnlockBits, the
             // bitmap cannot be locked again.
-            BitmapData bmData = bmp.LockBits(r, ImageLockMode.ReadOnly, f);
+            BitmapData bmData = bmp.LockBits(lockRect, ImageLockMode.ReadOnly, lockFormat);
 
             // GDI+ pads rows to four bytes, so width 101 at 24 bits gives 303 data bytes and a
             // stride of 304. A negative stride marks a bottom-up layout, which fails this test and
@@ -2042,7 +2027,7 @@ namespace TalmeFen
                 // bmType 0 and one plane follow the Win32 BITMAP convention, and Scan0 points at
                 // the first row of the locked data.
                 int nResult = mtScanBarCodeFromBitmapA(hBarcode,
-                    (Int32)0, bmData.Width, bmData.Height, bmData.Stride,
+                    0, bmData.Width, bmData.Height, bmData.Stride,
                     1, bits, bmData.Scan0
                     );
                 // Unlocked only after the synchronous scan returns, because the engine reads
@@ -2160,65 +2145,65 @@ namespace TalmeFen
 
         /// <summary>
         /// Copies every setting from the instance into its field. Int16 values widen without loss,
-        /// Convert.ToBoolean on a bool returns it unchanged, and the three strings are copied with
+        /// and the three strings are copied with
         /// PtrToStringAnsi, which gives null for a null pointer. LicenseKey is left alone.
         /// </summary>
         private void GetProperties()
         {
-            MinOccurrence = (int)mtGetMinOccurrence(hBarcode);
-            LineJump = (int)mtGetLineJumpA(hBarcode);
+            MinOccurrence = mtGetMinOccurrence(hBarcode);
+            LineJump = mtGetLineJumpA(hBarcode);
             PrefOccurrence = mtGetPrefOccurrence(hBarcode);
-            MultipleRead = Convert.ToBoolean(mtGetMultipleRead(hBarcode));
+            MultipleRead = mtGetMultipleRead(hBarcode);
             NoiseReduction = mtGetNoiseReduction(hBarcode);
             Despeckle = mtGetDespeckle(hBarcode);
             QuietZoneSize = mtGetQuietZoneSize(hBarcode);
-            ReadCode39 = Convert.ToBoolean(mtGetReadCode39(hBarcode));
-            ReadCode93 = Convert.ToBoolean(mtGetReadCode93(hBarcode));
-            ReadPDF417 = Convert.ToBoolean(mtGetReadPDF417(hBarcode));
-            ReadCode128 = Convert.ToBoolean(mtGetReadCode128(hBarcode));
-            ReadCode25 = Convert.ToBoolean(mtGetReadCode25(hBarcode));
-            ReadCode25ni = Convert.ToBoolean(mtGetReadCode25ni(hBarcode));
-            ReadEAN8 = Convert.ToBoolean(mtGetReadEAN8(hBarcode));
-            AllowDuplicateValues = Convert.ToBoolean(mtGetAllowDuplicateValues(hBarcode));
-            ReadEAN13 = Convert.ToBoolean(mtGetReadEAN13(hBarcode));
-            ReadUPCA = Convert.ToBoolean(mtGetReadUPCA(hBarcode));
-            ReadUPCE = Convert.ToBoolean(mtGetReadUPCE(hBarcode));
-            ReadCodabar = Convert.ToBoolean(mtGetReadCodabar(hBarcode));
-            ReadPatchCodes = Convert.ToBoolean(mtGetReadPatchCodes(hBarcode));
-            ConvertUPCEToEAN13 = Convert.ToBoolean(mtGetConvertUPCEToEAN13(hBarcode));
-            ShowCheckDigit = Convert.ToBoolean(mtGetShowCheckDigit(hBarcode));
-            Code39NeedStartStop = Convert.ToBoolean(mtGetCode39NeedStartStop(hBarcode));
+            ReadCode39 = mtGetReadCode39(hBarcode);
+            ReadCode93 = mtGetReadCode93(hBarcode);
+            ReadPDF417 = mtGetReadPDF417(hBarcode);
+            ReadCode128 = mtGetReadCode128(hBarcode);
+            ReadCode25 = mtGetReadCode25(hBarcode);
+            ReadCode25ni = mtGetReadCode25ni(hBarcode);
+            ReadEAN8 = mtGetReadEAN8(hBarcode);
+            AllowDuplicateValues = mtGetAllowDuplicateValues(hBarcode);
+            ReadEAN13 = mtGetReadEAN13(hBarcode);
+            ReadUPCA = mtGetReadUPCA(hBarcode);
+            ReadUPCE = mtGetReadUPCE(hBarcode);
+            ReadCodabar = mtGetReadCodabar(hBarcode);
+            ReadPatchCodes = mtGetReadPatchCodes(hBarcode);
+            ConvertUPCEToEAN13 = mtGetConvertUPCEToEAN13(hBarcode);
+            ShowCheckDigit = mtGetShowCheckDigit(hBarcode);
+            Code39NeedStartStop = mtGetCode39NeedStartStop(hBarcode);
             ColorThreshold = mtGetColorThreshold(hBarcode);
-            UseOverSampling = Convert.ToBoolean(mtGetUseOverSampling(hBarcode));
+            UseOverSampling = mtGetUseOverSampling(hBarcode);
             ScanDirection = mtGetScanDirection(hBarcode);
             MinLength = mtGetMinLength(hBarcode);
             MaxLength = mtGetMaxLength(hBarcode);
             SkewTolerance = mtGetSkewTolerance(hBarcode);
-            Code39Checksum = Convert.ToBoolean(mtGetCode39Checksum(hBarcode));
-            ExtendedCode39 = Convert.ToBoolean(mtGetExtendedCode39(hBarcode));
-            ErrorCorrection = Convert.ToBoolean(mtGetErrorCorrection(hBarcode));
-            MedianFilter = Convert.ToBoolean(mtGetMedianFilter(hBarcode));
-            ReadNumeric = Convert.ToBoolean(mtGetReadNumeric(hBarcode));
+            Code39Checksum = mtGetCode39Checksum(hBarcode);
+            ExtendedCode39 = mtGetExtendedCode39(hBarcode);
+            ErrorCorrection = mtGetErrorCorrection(hBarcode);
+            MedianFilter = mtGetMedianFilter(hBarcode);
+            ReadNumeric = mtGetReadNumeric(hBarcode);
             MinSeparation = mtGetMinSeparation(hBarcode);
             SkewLineJump = mtGetSkewLineJump(hBarcode);
             GammaCorrection = mtGetGammaCorrection(hBarcode);
             // The Encoding value refreshed here decides the branch taken in GetBarString.
             Encoding = mtGetEncoding(hBarcode);
-            Code25Checksum = Convert.ToBoolean(mtGetCode25Checksum(hBarcode));
-            PageNo = (int)mtGetPageNo(hBarcode);
-            PdfBpp = (int)mtGetPdfBpp(hBarcode);
-            PdfDpi = (int)mtGetPdfDpi(hBarcode);
+            Code25Checksum = mtGetCode25Checksum(hBarcode);
+            PageNo = mtGetPageNo(hBarcode);
+            PdfBpp = mtGetPdfBpp(hBarcode);
+            PdfDpi = mtGetPdfDpi(hBarcode);
             Photometric = mtGetPhotometric(hBarcode);
             MinSpaceBarWidth = mtGetMinSpaceBarWidth(hBarcode);			// 17Jan06...
-            ReadMicroPDF417 = Convert.ToBoolean(mtGetReadMicroPDF417(hBarcode));
-            ReadShortCode128 = Convert.ToBoolean(mtGetReadShortCode128(hBarcode));
+            ReadMicroPDF417 = mtGetReadMicroPDF417(hBarcode);
+            ReadShortCode128 = mtGetReadShortCode128(hBarcode);
             ShortCode128MinLength = mtGetShortCode128MinLength(hBarcode);
-            ReadDataMatrix = Convert.ToBoolean(mtGetReadDataMatrix(hBarcode));
-            ReadQRCode = Convert.ToBoolean(mtGetReadQRCode(hBarcode));
-            ReadDatabar = Convert.ToBoolean(mtGetReadDatabar(hBarcode));
+            ReadDataMatrix = mtGetReadDataMatrix(hBarcode);
+            ReadQRCode = mtGetReadQRCode(hBarcode);
+            ReadDatabar = mtGetReadDatabar(hBarcode);
             DatabarOptions = mtGetDatabarOptions(hBarcode);
             ColorProcessingLevel = mtGetColorProcessingLevel(hBarcode);
-            PdfImageOnly = Convert.ToBoolean(mtGetPdfImageOnly(hBarcode));
+            PdfImageOnly = mtGetPdfImageOnly(hBarcode);
             PdfImageExtractOptions = mtGetPdfImageExtractOptions(hBarcode);
             PdfImageRasterOptions = mtGetPdfImageRasterOptions(hBarcode);
             UseFastScan = mtGetUseFastScan(hBarcode);
@@ -2231,7 +2216,7 @@ namespace TalmeFen
             ReportUnreadBarcodes = mtGetReportUnreadBarcodes(hBarcode);
             ShowCodabarStartStop = mtGetShowCodabarStartStop(hBarcode);
             // The native string is copied at once, and the pointer itself is not kept.
-            IntPtr ptr = mtGetPattern(hBarcode); Pattern = Marshal.PtrToStringAnsi(ptr);
+            Pattern = Marshal.PtrToStringAnsi(mtGetPattern(hBarcode));
             MaxThreads = mtGetMaxThreads(hBarcode);
             RotateBy45IfNoBarcode = mtGetRotateBy45IfNoBarcode(hBarcode);
             Code128DebugMode = mtGetCode128DebugMode(hBarcode);
@@ -2254,10 +2239,10 @@ namespace TalmeFen
             QRCodeAutoMedianFilter = mtGetQRCodeAutoMedianFilter(hBarcode);
             UseOldCode128Algorithm = mtGetUseOldCode128Algorithm(hBarcode);
             TifSplitMode = mtGetTifSplitMode(hBarcode);
-            IntPtr ptr2 = mtGetTifSplitPath(hBarcode); TifSplitPath = Marshal.PtrToStringAnsi(ptr2);
+            TifSplitPath = Marshal.PtrToStringAnsi(mtGetTifSplitPath(hBarcode));
             UseRunCache = mtGetUseRunCache(hBarcode);
             DeskewMode = mtGetDeskewMode(hBarcode);
-            IntPtr ptr3 = mtGetPdfPassword(hBarcode); PdfPassword = Marshal.PtrToStringAnsi(ptr3);
+            PdfPassword = Marshal.PtrToStringAnsi(mtGetPdfPassword(hBarcode));
             DataMatrixSearchLevel = mtGetDataMatrixSearchLevel(hBarcode);
             DataMatrixRectangleSupport = mtGetDataMatrixRectangleSupport(hBarcode);
             ReadEAN13Supplemental = mtGetReadEAN13Supplemental(hBarcode);
