@@ -4,7 +4,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Collections.Generic;
 using System.IO; // FileInfo
 
 namespace BrameRex
@@ -13,12 +12,12 @@ namespace BrameRex
     {
         public int Compare(Object obj1, Object obj2)
         {
-            FileInfo temp1 = (FileInfo)obj1;
-            FileInfo temp2 = (FileInfo)obj2;
+            FileInfo file1 = (FileInfo)obj1;
+            FileInfo file2 = (FileInfo)obj2;
 
             // String.CompareTo is culture-sensitive, so the order follows the current culture's
             // rules.
-            return temp1.Name.CompareTo(temp2.Name);
+            return file1.Name.CompareTo(file2.Name);
         }
     }
 }

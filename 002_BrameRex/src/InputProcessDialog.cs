@@ -166,11 +166,11 @@ namespace BrameRex
 
             // Reader indices are 1-based, so the loop runs from 1 to the count inclusive. A count
             // of zero or less leaves both lists empty.
-            for (int p = 1; p <= numOfBarcodes; p++)
+            for (int barcodeIndex = 1; barcodeIndex <= numOfBarcodes; barcodeIndex++)
             {
                 BarFilerResult r = new BarFilerResult();
-                r.value = barcodeReader.GetBarString(p);
-                r.page = barcodeReader.GetBarStringPage(p);
+                r.value = barcodeReader.GetBarString(barcodeIndex);
+                r.page = barcodeReader.GetBarStringPage(barcodeIndex);
                 barcodes.Add(r);
 
                 // see if this page exists in pages

@@ -29,18 +29,18 @@ namespace BrameRex
 			// leaving pdfColorDepth at its default of 0.
 			switch(colorDepth)
 			{
-				case 0: radioButtonBW.Checked = true; break;
-				case 1: radioButtonGray.Checked = true; break;
-				case 2: radioButtonColor.Checked = true; break;
+				case (int)ColorDepth.BW: radioButtonBW.Checked = true; break;
+				case (int)ColorDepth.GRAY: radioButtonGray.Checked = true; break;
+				case (int)ColorDepth.COLOR: radioButtonColor.Checked = true; break;
 			}
 		}
 
 		private void buttonOK_Click(object sender, System.EventArgs e)
 		{
             result = true;
-			if(radioButtonBW.Checked) { pdfColorDepth = 0; }
-			else if(radioButtonGray.Checked) { pdfColorDepth = 1; }
-			else if(radioButtonColor.Checked) { pdfColorDepth = 2; }
+			if(radioButtonBW.Checked) { pdfColorDepth = (int)ColorDepth.BW; }
+			else if(radioButtonGray.Checked) { pdfColorDepth = (int)ColorDepth.GRAY; }
+			else if(radioButtonColor.Checked) { pdfColorDepth = (int)ColorDepth.COLOR; }
 
 			Close();
 		}

@@ -205,10 +205,6 @@ namespace BrameRex
          {
             return false;
          }
-         if (t.warning != warning)
-         {
-            return false;
-         }
          return true;
       }
 

@@ -56,7 +56,7 @@ namespace BrameRex
             // Add to in-memory tree
             Nodes.Add(n);
             // Add to TreeView Object
-            if ((treeview != null) & visible)
+            if ((treeview != null) && visible)
             {
                 TreeNode TN;
                 // A parent with a treeview but no treenode acts as the root, so its children go

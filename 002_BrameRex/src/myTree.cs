@@ -82,9 +82,9 @@ namespace BrameRex
         /// Depth-first copy of the model's children under tvNode. A new TreeNode is created for
         /// every model node, so the target must be empty first or nodes appear twice.
         /// </summary>
-        private void refreshTreeNode(TreeNode tvNode, myNode myNode)
+        private void refreshTreeNode(TreeNode tvNode, myNode modelNode)
         {
-            foreach (myNode n in myNode.Nodes)
+            foreach (myNode n in modelNode.Nodes)
             {
                 TreeNode t = copyToTreeNode(tvNode, n);
                 refreshTreeNode(t, n);
@@ -172,15 +172,15 @@ namespace BrameRex
                     // A saved batch (tag starting "tree:") is matched by key against p's children.
                     // Reloading a batch already in the tree therefore updates that node instead of
                     // adding a second copy, and its children are then read into it.
-                    myNode q = p.FindKey(n.Key);
-                    if (q != null)
+                    myNode existingBatch = p.FindKey(n.Key);
+                    if (existingBatch != null)
                     {
                         // copy text to the already created node
-                        q.Text = n.Text;
-                        q.updateTreeNode();
+                        existingBatch.Text = n.Text;
+                        existingBatch.updateTreeNode();
 
                         // use the existing node from here on
-                        n = q;
+                        n = existingBatch;
                     }
                     else
                         // create node in the tree
@@ -361,7 +361,7 @@ namespace BrameRex
             if ((s.scanning) && s.scanPcnt > 0 && s.scanPcnt < 100)
                 t.Text = s.currentInputFileRelativePath + " (scanning " + s.scanPcnt.ToString() + "%)";
             else if ((s.splitting) && splitpcnt > 0 && splitpcnt < 100)
-                t.Text = s.currentInputFileRelativePath + " (splitting " + getSplitPcnt(s).ToString() + "%)";
+                t.Text = s.currentInputFileRelativePath + " (splitting " + splitpcnt.ToString() + "%)";
             else
                 t.Text = s.currentInputFileRelativePath;
             // For the processed-folder destination the node opens currentOutputPath; otherwise it
@@ -501,7 +501,7 @@ namespace BrameRex
 
             // The input file node is the parent of the "outputs" or "exceptions" group, and it is
             // the node turned red below.
-            myNode folderSummaryNode = myn;
+            myNode inputFileNode = myn;
 
             string summaryNodeText = "outputs";
             if (s.currentDest == RENAME_DESTINATIONS.EXCEPTION_FOLDER)
@@ -512,19 +512,19 @@ namespace BrameRex
             
             // This was a folder summary node, the summary node should hold a count
             // of the number of files went there.
-            myNode outSummaryNode = folderSummaryNode.updateNodeText(summaryNodeText, summaryNodeText, null, false, hasProblem);
+            myNode outSummaryNode = inputFileNode.updateNodeText(summaryNodeText, summaryNodeText, null, false, hasProblem);
             outSummaryNode.Expand();
 
-            //myn is the input node, myn2 the output/exception node
-            myNode myn2 = outSummaryNode.FindKey(s.currentOutputRelativePath);
+            //myn is the input node, existingOutputNode the output/exception node
+            myNode existingOutputNode = outSummaryNode.FindKey(s.currentOutputRelativePath);
             // Repeated states for the same output path update one node. From here on, myn is the
             // output or exception node, not the input.
-            if (myn2 == null)
+            if (existingOutputNode == null)
             {
                 myn = outSummaryNode.Add(s.currentOutputRelativePath, s.currentOutputRelativePath);
             }
             else
-                myn = myn2;
+                myn = existingOutputNode;
 
             // update the tag to the output file path
             myn.Tag = "open:" + s.currentOutputPath;
@@ -549,8 +549,8 @@ namespace BrameRex
             // a good file... Let's just change the parent node here to red.
             if (hasProblem)
             {
-                folderSummaryNode.ForeColor = System.Drawing.Color.Red;
-                folderSummaryNode.updateTreeNode();
+                inputFileNode.ForeColor = System.Drawing.Color.Red;
+                inputFileNode.updateTreeNode();
                 myn.ForeColor = System.Drawing.Color.Red;
                 myn.updateTreeNode();
             }
