@@ -341,11 +341,11 @@ namespace BrameRex
 				}
 			}
 
-			// The line is passed to the interpreter after /c; cmdCmdAlternative replaces the
+			// The line is passed to the interpreter after /c; cmdAlternative replaces the
 			// interpreter, but /c is passed in either case.
 			string command = "cmd.exe";
-			if (options.cmdCmdAlternative != "") {
-				command = options.cmdCmdAlternative;
+			if (options.cmdAlternative != "") {
+				command = options.cmdAlternative;
 			}
 
 			AddText("Executing command: " + command + " /c " + commandArray[0] + "\r\n");

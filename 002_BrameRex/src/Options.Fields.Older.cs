@@ -98,7 +98,7 @@ namespace BrameRex
         /// base key, whatever optionSet is. Names must match the property strings passed in
         /// exactly.
         /// </summary>
-        private string[] globalPoperties = new string[] { "LicenseKey", "timerEnabled", "timerInterval" };
+        private string[] globalProperties = new string[] { "LicenseKey", "timerEnabled", "timerInterval" };
         public string customLogFormat;
         public bool jpgLinked;
         private CheckBox checkBoxUseDebenu;
@@ -713,7 +713,7 @@ namespace BrameRex
 
         /// <summary>
         /// Points regKey at HKEY_CURRENT_USER plus the key for this property, creating it if
-        /// absent. Properties in globalPoperties, and everything in option set 0, use the base
+        /// absent. Properties in globalProperties, and everything in option set 0, use the base
         /// path. Other option sets use a subkey "Input N+1", so optionSet 2 gives regStr + "\Input
         /// 3".
         /// </summary>
@@ -727,14 +727,14 @@ namespace BrameRex
             regKey = Registry.CurrentUser;
             // When the property is not global, i ends equal to the array length, which the test
             // below depends on.
-            for (i = 0; i < globalPoperties.Length; i++)
+            for (i = 0; i < globalProperties.Length; i++)
             {
-                if (globalPoperties[i] == property)
+                if (globalProperties[i] == property)
                 {
                     break;
                 }
             }
-            if ((optionSet == 0) || (i < globalPoperties.Length))
+            if ((optionSet == 0) || (i < globalProperties.Length))
             {
                 regKey = regKey.CreateSubKey(regStr);
             } else {

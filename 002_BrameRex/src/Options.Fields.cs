@@ -105,7 +105,7 @@ namespace BrameRex {
         public bool timerEnabled = false;
         public bool createFolders = false;
 
-        private string[] globalPoperties = { "LicenseKey", "timerEnabled", "timerInterval", "timerIntervalSeconds" };
+        private string[] globalProperties = { "LicenseKey", "timerEnabled", "timerInterval", "timerIntervalSeconds" };
         public string[] barNames = { "Codabar", "Code 128", "Code 2 of 5 (interleaved)", "Code 2 of 5 (other)", "Code 3 of 9",
                                  "PDF-417", "EAN-13 and UPC-A", "EAN-8", "UPC-E", "Datamatrix", "QR-Code", "Code 93", "Databar"};
         public bool createLogFiles = true;
@@ -558,7 +558,7 @@ namespace BrameRex {
         public string cmdPreProcessFile = "";
         public string cmdPostProcessFile = "";
         public string cmdBarcodeValue = "";
-        public string cmdCmdAlternative = "";
+        public string cmdAlternative = "";
         public string cmdCreateOutputFile = "";
         public string logFile = "";
         public string treeViewFile = "";
@@ -589,33 +589,33 @@ namespace BrameRex {
 
         static private string GetUniversalName( string localPath )
         {
-            string retVal = null;
+            string universalPath = null;
 
             IntPtr pBase = IntPtr.Zero;
             try
             {
                 int nLength = 0;
-                int retval = WNetGetUniversalName( localPath, UNIVERSAL_NAME_INFO_LEVEL, (IntPtr) IntPtr.Size, ref nLength );
-                if ( retval != ERROR_MORE_DATA )
+                int errorCode = WNetGetUniversalName( localPath, UNIVERSAL_NAME_INFO_LEVEL, (IntPtr) IntPtr.Size, ref nLength );
+                if ( errorCode != ERROR_MORE_DATA )
                 {
-                    throw new System.ComponentModel.Win32Exception( retval );
+                    throw new System.ComponentModel.Win32Exception( errorCode );
                 }
 
                 pBase = Marshal.AllocCoTaskMem( nLength );
-                retval = WNetGetUniversalName( localPath, UNIVERSAL_NAME_INFO_LEVEL, pBase, ref nLength );
-                if ( retval != NOERROR )
+                errorCode = WNetGetUniversalName( localPath, UNIVERSAL_NAME_INFO_LEVEL, pBase, ref nLength );
+                if ( errorCode != NOERROR )
                 {
-                    throw new System.ComponentModel.Win32Exception( retval );
+                    throw new System.ComponentModel.Win32Exception( errorCode );
                 }
                 IntPtr pStructure = new IntPtr( pBase.ToInt64() + IntPtr.Size );
-                retVal = Marshal.PtrToStringAuto( pStructure, ( nLength - IntPtr.Size ) / sizeof( char ) );
-                retVal = retVal.Substring( 0, retVal.IndexOf( '\0' ) );
+                universalPath = Marshal.PtrToStringAuto( pStructure, ( nLength - IntPtr.Size ) / sizeof( char ) );
+                universalPath = universalPath.Substring( 0, universalPath.IndexOf( '\0' ) );
             }
             finally
             {
                 Marshal.FreeCoTaskMem( pBase );
             }
-            return retVal;
+            return universalPath;
         }
 
         [DllImport("kernel32.dll")] 

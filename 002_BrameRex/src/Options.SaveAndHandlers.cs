@@ -29,14 +29,14 @@ namespace BrameRex
         /// <summary>
         /// Stores a string of any length as numbered pieces name-1, name-2 and so on, plus a count
         /// under NumberOfPartsFieldName(name), so a reader can rejoin them in order. The piece size
-        /// is defaultBlankPageMargin, which must be positive or the division below throws; a null
+        /// is maxCharSize, which must be positive or the division below throws; a null
         /// value throws at value.Length.
         /// </summary>
         public void SetLongStringValue(string name, string value)
         {
             AddDebug("Options: SetLongStringValue " + name + "\r\n");
             int x;
-            int maxCharSize = defaultBlankPageMargin;
+            int maxCharSize = 100;
             // Ceiling division without floating point. With piece size N and a value of 2N+1
             // characters, (2N)/N+1 gives 3 parts of N, N and 1 characters. An empty value gives
             // (-1)/N+1 = 0+1 = 1, because integer division truncates toward zero, so one empty
@@ -76,8 +76,7 @@ namespace BrameRex
                 // Each line records the CLR type name before the text. For example, a bool saved
                 // under "Deskew" becomes "Deskew=System.Boolean,True", and an int becomes
                 // "...=System.Int32,5", so a reader can rebuild the original type.
-                string s = string.Format("{0}={1},{2}\r\n", name, value.GetType().ToString(), value.ToString());
-                pwriter.Write(s);
+                pwriter.Write(string.Format("{0}={1},{2}\r\n", name, value.GetType().ToString(), value.ToString()));
             }
             else
             {
@@ -129,7 +128,7 @@ namespace BrameRex
             logFile = logFolder + @"\bardecodefiler";
             string t = getDateTimeStamp(startTime);
             // The log name gets the stamp only when logFileNameAddDateTime is set; without it
-            // every run uses the same bramerex.log.
+            // every run uses the same bardecodefiler.log.
             if (logFileNameAddDateTime)
                 logFile += t;
             logFile += ".log";
@@ -142,7 +141,7 @@ namespace BrameRex
             // When configuring a service, a normal save becomes an export to serviceSettingsFile.
             // exportSettings sets isExporting and calls SaveOptions again, which then takes the
             // else branch, so the recursion stops after one level.
-            if (isExporting == false && configureService)
+            if (!isExporting && configureService)
             {
                 exportSettings(serviceSettingsFile);
             }
@@ -201,16 +200,15 @@ namespace BrameRex
                 SetIniValue("seqUse", (int)seqUse);
 
                 if (radioButtonBW.Checked)
-                    pdfColorDepth = 0;
+                    pdfColorDepth = (int)ColorDepth.BW;
                 else if (radioButtonGray.Checked)
-                    pdfColorDepth = 1;
+                    pdfColorDepth = (int)ColorDepth.GRAY;
                 else if (radioButtonColor.Checked)
-                    pdfColorDepth = 2;
+                    pdfColorDepth = (int)ColorDepth.COLOR;
                 SetIniValue("pdfColorDepth", pdfColorDepth);
-                // The DPI is derived from the list position: item index i gives (i+1) ×
-                // defaultBlankPageMargin. For example, the third item (index 2) gives three times
-                // that step. Any loading code must invert the same mapping to reselect the item.
-                pdfDpi = (comboBoxPdfDpi.SelectedIndex + 1) * defaultBlankPageMargin;
+                // The DPI is derived from the list position: item index i gives (i+1) × 100.
+                // For example, the third item (index 2) gives 300. Any loading code must invert the same mapping to reselect the item.
+                pdfDpi = (comboBoxPdfDpi.SelectedIndex + 1) * 100;
                 SetIniValue("pdfDpi", pdfDpi);
                 pdfRenderEngine = comboBoxRenderEngine.SelectedIndex;
                 SetIniValue("pdfRenderEngine", pdfRenderEngine);
@@ -408,7 +406,7 @@ namespace BrameRex
                 SetIniValue("ResultsAddDateTime", resultsAddDateTime);
                 // When the text is not a valid integer, TryParse sets timeOut to 0 and no value is
                 // written, so the stored TimeOut keeps whatever it held before.
-                if (int.TryParse(textBoxTimeOut.Text, out timeOut) == true)
+                if (int.TryParse(textBoxTimeOut.Text, out timeOut))
                     SetIniValue("TimeOut", timeOut);
                 multipleBarcodes = checkBoxMultipleBarcodes.Checked;
                 SetIniValue("MultipleBarcodes", multipleBarcodes);
@@ -431,7 +429,7 @@ namespace BrameRex
                 SetIniValue("RemoveBlankPages", removeBlankPages);
                 blankPageStandardDeviation = trackBarBlankPage.Value;
 
-                SetIniValue("BlankPageSensitivity", (int)blankPageStandardDeviation);
+                SetIniValue("BlankPageSensitivity", blankPageStandardDeviation);
                 blankPageMargin = (int)numericUpDownBlankPageMargin.Value;
                 SetIniValue("BlankPageMargin", (int)numericUpDownBlankPageMargin.Value);
 
@@ -478,8 +476,8 @@ namespace BrameRex
                 SetIniValue("CmdPostRun", cmdPostRun);
                 cmdBarcodeValue = textBoxCmdBarcodeValue.Text;
                 SetIniValue("CmdBarcodeValue", cmdBarcodeValue);
-                cmdCmdAlternative = textBoxCmdAlternative.Text;
-                SetIniValue("CmdAlternative", cmdCmdAlternative);
+                cmdAlternative = textBoxCmdAlternative.Text;
+                SetIniValue("CmdAlternative", cmdAlternative);
                 cmdCreateOutputFile = textBoxCmdCreateOutputFile.Text;
                 SetIniValue("CmdCreateOutputFile", cmdCreateOutputFile);
                 cmdPreProcessFile = textBoxCmdPreProcessFile.Text;
@@ -540,9 +538,8 @@ namespace BrameRex
             TemplateBuilder t = new TemplateBuilder();
             t.SetTemplate(textBoxTemplate.Text);
             t.ShowDialog();
-            if (t.result == true)
+            if (t.result)
                 textBoxTemplate.Text = t.newTemplate;
-            t = null;
         }
 
         /// <summary>
@@ -551,7 +548,7 @@ namespace BrameRex
         /// </summary>
         private void checkBoxHideWindow_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxHideWindow.Checked == true)
+            if (checkBoxHideWindow.Checked)
             {
                 checkBoxAutoRun.Checked = true; checkBoxAutoExit.Checked = true;
             }
@@ -563,7 +560,7 @@ namespace BrameRex
         /// </summary>
         private void checkBoxAutoRun_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxAutoRun.Checked == false)
+            if (!checkBoxAutoRun.Checked)
                 checkBoxHideWindow.Checked = false;
         }
 
@@ -572,7 +569,7 @@ namespace BrameRex
         /// </summary>
         private void checkBoxAutoExit_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxAutoExit.Checked == false)
+            if (!checkBoxAutoExit.Checked)
                 checkBoxHideWindow.Checked = false;
         }
         /// <summary>
@@ -631,8 +628,7 @@ namespace BrameRex
             AddDebug("exportSettings called with path " + path);
             // Writes the section header: a blank line, an [options] section and a Version entry
             // with the entry assembly's version, ahead of the name=type,value lines.
-            string s = string.Format("\r\n[{0}]\r\nVersion={1}\r\n", "options", Assembly.GetEntryAssembly().GetName().Version.ToString());
-            pwriter.Write(s);
+            pwriter.Write(string.Format("\r\n[{0}]\r\nVersion={1}\r\n", "options", Assembly.GetEntryAssembly().GetName().Version.ToString()));
             // The flag must be true for the whole SaveOptions call so that each SetIniValue writes
             // to the file. It is cleared before Close, so later saves go back to the registry.
             isExporting = true;
@@ -645,9 +641,9 @@ namespace BrameRex
         {
             // Index 9 checks the page-1 box, and the next line enables that box only at index 5,
             // so at index 9 it ends up checked and locked.
-            if (comboSplitMode.SelectedIndex == 9)
+            if (comboSplitMode.SelectedIndex == (int)SPLITMODES.DONT_SPLIT_SCAN_FIRST_PAGE)
                 checkBoxBarcodesOnPage1.Checked = true;
-            checkBoxBarcodesOnPage1.Enabled = (comboSplitMode.SelectedIndex == 5);
+            checkBoxBarcodesOnPage1.Enabled = (comboSplitMode.SelectedIndex == (int)SPLITMODES.DONT_SPLIT);
 
             // Both blank-page boxes are unlocked on every change, so leaving index 10, which locks
             // them below, makes them editable again.
@@ -655,14 +651,14 @@ namespace BrameRex
             checkBoxRemoveBlankPages2.Enabled = true;
             // Index 4 forces output format 0 and locks the no-barcode box in whatever state it
             // already had.
-            if (comboSplitMode.SelectedIndex == 4)
+            if (comboSplitMode.SelectedIndex == (int)SPLITMODES.JPG_MODE)
             {
                 radioFormat0.Checked = true;
                 radioFormat1.Checked = false;
                 radioFormat2.Checked = false;
                 checkBoxProcessNoBarcodeImages.Enabled = false; // don't allow changes when override mode
             }
-            else if (comboSplitMode.SelectedIndex == 10) // gui only
+            else if (comboSplitMode.SelectedIndex == (int)SPLITMODES.REMOVE_BLANK_PAGES) // gui only
             {
                 // Index 10 checks and locks the no-barcode box and both blank-page boxes. It also
                 // sets processNoBarcodeImages at once instead of waiting for SaveOptions.
@@ -674,7 +670,7 @@ namespace BrameRex
                 checkBoxRemoveBlankPages2.Enabled = false;
                 processNoBarcodeImages = true;
             }
-            else if (comboSplitMode.SelectedIndex == 11) // gui only
+            else if (comboSplitMode.SelectedIndex == (int)SPLITMODES.CONVERT_FORMAT_ONLY) // gui only
             {
                 // Index 11 checks and locks only the no-barcode box; the blank-page boxes stay as
                 // the user left them.
@@ -694,7 +690,7 @@ namespace BrameRex
             // settings that select index 10 or 11 does not raise a question.
             if (Visible && initializeComplete)  // dont' ask at startup or registry update
             {
-                if (comboSplitMode.SelectedIndex == 10 || comboSplitMode.SelectedIndex == 11)
+                if (comboSplitMode.SelectedIndex == (int)SPLITMODES.REMOVE_BLANK_PAGES || comboSplitMode.SelectedIndex == (int)SPLITMODES.CONVERT_FORMAT_ONLY)
                 {
                     if (MessageBox.Show("Adjust output template to use the input file name?", "Adjust output template", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
@@ -872,9 +868,8 @@ namespace BrameRex
             TemplateBuilder t = new TemplateBuilder();
             t.SetTemplate(textBoxFixedIntervalExceptionTemplate.Text);
             t.ShowDialog();
-            if (t.result == true)
+            if (t.result)
                 textBoxFixedIntervalExceptionTemplate.Text = t.newTemplate;
-            t = null;
         }
 
         /// <summary>
@@ -1045,9 +1040,8 @@ namespace BrameRex
             TemplateBuilder t = new TemplateBuilder();
             t.SetTemplate(textBoxExceptionTemplate.Text);
             t.ShowDialog();
-            if (t.result == true)
+            if (t.result)
                 textBoxExceptionTemplate.Text = t.newTemplate;
-            t = null;
         }
 
         /// <summary>

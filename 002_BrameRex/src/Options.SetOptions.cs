@@ -147,7 +147,7 @@ namespace BrameRex
             else
                 pdfDpi = (int)value;
 
-            comboBoxPdfDpi.SelectedIndex = (pdfDpi - defaultBlankPageMargin) / defaultBlankPageMargin;
+            comboBoxPdfDpi.SelectedIndex = (pdfDpi - 100) / 100;
 
             value = GetIniValue("pdfRenderEngine");
             if(value == null)
@@ -896,8 +896,6 @@ namespace BrameRex
 
             textBoxCustomLogCondition.Text = customLogCondition;
 
-            // replaceTokens is read into its field only, and no control is set from it in this
-            // method.
             value = GetIniValue("ReplaceTokens");
             if(value == null)
                 replaceTokens = true;
@@ -1008,7 +1006,7 @@ namespace BrameRex
             checkBoxEnableZone.Checked = useBarcodeZone;
 
             // The four zone positions go into fields only. Top and left default to 0, bottom and
-            // right to defaultBlankPageMargin. No control is set from them in this method.
+            // right to 100. No control is set from them in this method.
             value = GetIniValue("TopPos");
             if(value == null)
                 topPos = 0;
@@ -1017,7 +1015,7 @@ namespace BrameRex
 
             value = GetIniValue("BottomPos");
             if(value == null)
-                bottomPos = defaultBlankPageMargin;
+                bottomPos = 100;
             else
                 bottomPos = (int)value;
 
@@ -1029,7 +1027,7 @@ namespace BrameRex
 
             value = GetIniValue("RightPos");
             if(value == null)
-                rightPos = defaultBlankPageMargin;
+                rightPos = 100;
             else
                 rightPos = (int)value;
 
@@ -1055,7 +1053,7 @@ namespace BrameRex
 
             value = GetIniValue("BlankPageSensitivity");
             if(value == null)
-                blankPageStandardDeviation = 7;
+                blankPageStandardDeviation = defaultBlankPageStandardDeviation;
             else
                 blankPageStandardDeviation = (int)value;
             // Sensitivity values above the track bar's Maximum are lowered to it before
@@ -1065,8 +1063,7 @@ namespace BrameRex
 
             trackBarBlankPage.Value = blankPageStandardDeviation;
 
-            // A missing BlankPageMargin falls back to defaultBlankPageMargin, the same default
-            // used for the bottom and right zone positions.
+            // A missing BlankPageMargin falls back to defaultBlankPageMargin.
             value = GetIniValue("BlankPageMargin");
             if(value == null)
                 blankPageMargin = defaultBlankPageMargin;
@@ -1191,11 +1188,11 @@ namespace BrameRex
 
             value = GetIniValue("CmdAlternative");
             if(value == null)
-                cmdCmdAlternative = "";
+                cmdAlternative = "";
             else
-                cmdCmdAlternative = value.ToString();
+                cmdAlternative = value.ToString();
 
-            textBoxCmdAlternative.Text = cmdCmdAlternative;
+            textBoxCmdAlternative.Text = cmdAlternative;
 
             value = GetIniValue("CmdCreateOutputFile");
             if(value == null)

@@ -40,16 +40,16 @@ namespace BrameRex
 			String ret = "";
 			// The part count must come back as a boxed int for the cast below. If it is missing,
 			// the result is an empty string, and missing parts are skipped.
-			object o = GetIniValue(NumberOfPartsFieldName(name));
-			if(null != o)
+			object value = GetIniValue(NumberOfPartsFieldName(name));
+			if(null != value)
 			{
-				int nParts = (int)(o);
+				int nParts = (int)value;
 				for(int i = 1; i <= nParts; i++)
 				{
-					o = GetIniValue(name + "-" + i.ToString());
-					if(null != o)
+					value = GetIniValue(name + "-" + i.ToString());
+					if(null != value)
 					{
-						ret += o.ToString();
+						ret += value.ToString();
 					}
 				}
 			}
@@ -73,21 +73,21 @@ namespace BrameRex
 		//is no GetPrivateProfileString	
 		public string MyGetPrivateProfileString(string keyName, string defaultValue, string fileName)
 		{
-			string Line = defaultValue;
-			StreamReader f = new StreamReader(fileName);
-			String ss;
+			string result = defaultValue;
+			StreamReader reader = new StreamReader(fileName);
+			String line;
 			// Only the first line beginning with "key=" is used. Section headers are not checked,
 			// so the same key in any section matches.
-			while((ss = f.ReadLine()) != null)
+			while((line = reader.ReadLine()) != null)
 			{
-				if(ss.StartsWith(keyName + "="))
+				if(line.StartsWith(keyName + "="))
 				{
-					Line = (ss.Substring(keyName.Length + 1));
+					result = line.Substring(keyName.Length + 1);
 					break;
 				}
 			}
-			f.Close();
-			return Line;
+			reader.Close();
+			return result;
 		}
 
 
@@ -122,27 +122,23 @@ namespace BrameRex
 
 			try
 			{
-				object vFile = null;
-
 				String sBuffer = MyGetPrivateProfileString(name, "", AutoRunIniFile);
-				String sSplit = ",";
-				String[] x = sBuffer.Split(sSplit.ToCharArray(), 2);
+				String[] parts = sBuffer.Split(new char[] { ',' }, 2);
 
-				if(x.Length != 2)
+				if(parts.Length != 2)
 				{
 					return null;
 				}
 				// For example, "System.Int32,5" becomes the int 5. Any other type prefix keeps the
 				// text after the comma as a string.
-				if(x[0] == "System.Int32")
+				if(parts[0] == "System.Int32")
 				{
-					vFile = Convert.ToInt32(x[1]);
+					return Convert.ToInt32(parts[1]);
 				}
 				else
 				{
-					vFile = x[1];
+					return parts[1];
 				}
-				return vFile;
 			}
 			catch(Exception)
 			{
@@ -166,16 +162,16 @@ namespace BrameRex
 				regKey.Close();
 			regKey = Microsoft.Win32.Registry.CurrentUser;
 			int i = 0;
-			for(; i < globalPoperties.Length ; i++)
+			for(; i < globalProperties.Length ; i++)
 			{
-				if(globalPoperties[i] == property)
+				if(globalProperties[i] == property)
 				{
 					break;
 				}
 			}
 			// Global properties, and option set 0, always use the base key. Option set 1, for
 			// example, maps to the "Input 2" subkey.
-			if(0 == optionSet || i < globalPoperties.Length)
+			if(0 == optionSet || i < globalProperties.Length)
 			{
 				regKey = regKey.CreateSubKey(regStr);
 			}
