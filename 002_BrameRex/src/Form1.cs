@@ -1346,17 +1346,12 @@ namespace BrameRex
 	/// </summary>
 	private void setTextBoxes(TimerState s)
 	{
-		int inputs = s.totalInputCount;
-		int currInput = s.index;
-		bool done = s.stopped;
-		
-		
 		this.textBoxCount.Text = s.outputs.ToString();
 		this.textBoxExceptions.Text = s.exceptions.ToString();
 		// Remaining files are count minus index; for example a count of 10 at index 3 shows 7.
-		int n = s.count - s.index;
+		int remaining = s.count - s.index;
 		
-		this.textBoxTotal.Text = n.ToString();
+		this.textBoxTotal.Text = remaining.ToString();
 		this.textBoxErrorMessage.Text = s.errorMessage;
 
 		// An empty warning leaves the previous one on screen; only runprocess clears it, and only
@@ -1490,11 +1485,11 @@ namespace BrameRex
 	/// <summary>
 	/// Splitting wins over scanning, so this is true only while scanning and not splitting.
 	/// </summary>
-	public bool isScanning(TimerState t)
+	public bool isScanning(TimerState state)
 	{
-        if (t.splitting)
+        if (state.splitting)
             return false;
-        else if (t.scanning)
+        else if (state.scanning)
 			return true;
 		else
 			return false;
@@ -1511,12 +1506,12 @@ namespace BrameRex
 		}
 		else
 		{	
-			int s = options.getOptionSet();
-			s++;
+			int optionSet = options.getOptionSet();
+			optionSet++;
 
-			if(s < nOptionSets)
+			if(optionSet < nOptionSets)
 			{
-				options.changeOptionSet(s);
+				options.changeOptionSet(optionSet);
 				if(options.isActive)
 				{
 					runprocess();
@@ -1528,8 +1523,8 @@ namespace BrameRex
 			}
 			else
 			{
-				s = 0;
-				options.changeOptionSet(s);
+				optionSet = 0;
+				options.changeOptionSet(optionSet);
 			}
 		}
 	}
@@ -1756,8 +1751,8 @@ namespace BrameRex
 
         try
         {
-            DirectoryInfo d = new DirectoryInfo(options.logFolder);
-            foreach(FileInfo fi in d.GetFiles("resultsTree*.dat"))
+            DirectoryInfo logDir = new DirectoryInfo(options.logFolder);
+            foreach(FileInfo fi in logDir.GetFiles("resultsTree*.dat"))
             {
                 createPreviousResultsNode();
                 mytree.LoadTree(fi.FullName, previousResultsNode, true);
@@ -1966,7 +1961,7 @@ namespace BrameRex
     /// are refreshed. If verifyFolders fails, the method returns before timerSetup, so the timer
     /// stays stopped.
     /// </summary>
-    private void editOptions(int s)
+    private void editOptions(int optionSet)
     {
         //stop any active timer
         this.timer1.Stop();
@@ -2078,34 +2073,34 @@ namespace BrameRex
     /// <param name="e"></param>
     private void mainServiceToolStripMenuItem_Click(object sender, System.EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2 etc for service
-        options.configureServiceSettings(0);
+        serviceOptions.configureServiceSettings(0);
     }
 
     private void brameRexService1ToolStripMenuItem_Click(object sender, System.EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2 etc for service
-        options.configureServiceSettings(1);
+        serviceOptions.configureServiceSettings(1);
     }
 
     private void brameRexService2ToolStripMenuItem_Click(object sender, System.EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2,..8 for service
-        options.configureServiceSettings(2);
+        serviceOptions.configureServiceSettings(2);
     }
 
     private void brameRexService3ToolStripMenuItem_Click(object sender, System.EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2,..8 for service
-        options.configureServiceSettings(3);
+        serviceOptions.configureServiceSettings(3);
     }
 
     private void button1_Click(object sender, EventArgs e)
@@ -2159,34 +2154,34 @@ namespace BrameRex
     /// </summary>
     private void brameRexServiceToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2 etc for service
-        options.configureServiceSettings(0);
+        serviceOptions.configureServiceSettings(0);
     }
 
     private void brameRexService1ToolStripMenuItem1_Click(object sender, EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2 etc for service
-        options.configureServiceSettings(1);
+        serviceOptions.configureServiceSettings(1);
     }
 
     private void brameRexService2ToolStripMenuItem1_Click(object sender, EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2,..8 for service
-        options.configureServiceSettings(2);
+        serviceOptions.configureServiceSettings(2);
     }
 
     private void brameRexService3ToolStripMenuItem1_Click(object sender, EventArgs e)
     {
-        Options options = new Options(dmoCopy, type);
+        Options serviceOptions = new Options(dmoCopy, type);
 
         // 0 for main, 1,2,..8 for service
-        options.configureServiceSettings(3);
+        serviceOptions.configureServiceSettings(3);
     }
 
     private void setupWizardToolStripMenuItem1_Click(object sender, EventArgs e)
@@ -2384,22 +2379,22 @@ namespace BrameRex
     private void treeView1_DoubleClick(object sender, EventArgs e)
     {
 
-        TreeNode d = treeView1.SelectedNode;
+        TreeNode selectedNode = treeView1.SelectedNode;
 
-        if (d == null)
+        if (selectedNode == null)
             return;
-        if (d.Tag == null)
+        if (selectedNode.Tag == null)
             return;
-        if (d.Tag.ToString().Length == 0)
+        if (selectedNode.Tag.ToString().Length == 0)
             return;
 
         string prefix = "tree:";
-        if (!d.Tag.ToString().StartsWith(prefix))
+        if (!selectedNode.Tag.ToString().StartsWith(prefix))
             return;
 
 
         createPreviousResultsNode();
-        this.mytree.LoadTree(d.Tag.ToString().Substring(prefix.Length), previousResultsNode, false);
+        this.mytree.LoadTree(selectedNode.Tag.ToString().Substring(prefix.Length), previousResultsNode, false);
 
     }
 
@@ -2435,24 +2430,24 @@ namespace BrameRex
     /// expanded, a miss has its highlight cleared. An empty search matches every node, because
     /// IndexOf of an empty string returns 0.
     /// </summary>
-    public void CheckTreeNode(TreeNode t, string findNodeText)
+    public void CheckTreeNode(TreeNode node, string findNodeText)
     {
-        if (t.Text.IndexOf(findNodeText, StringComparison.OrdinalIgnoreCase) >= 0)
+        if (node.Text.IndexOf(findNodeText, StringComparison.OrdinalIgnoreCase) >= 0)
         {
-            t.EnsureVisible();
-            t.BackColor = Color.Yellow;
+            node.EnsureVisible();
+            node.BackColor = Color.Yellow;
         }
         else
-            t.BackColor = Color.Transparent;
+            node.BackColor = Color.Transparent;
     }
     
     /// <summary>
     /// Recurses through every descendant, so the whole subtree is marked or unmarked.
     /// </summary>
-    public void FindTreeViewText(TreeNode t, string findNodeText)
+    public void FindTreeViewText(TreeNode node, string findNodeText)
     {
-        CheckTreeNode(t, findNodeText);
-        foreach (TreeNode childNode in t.Nodes)
+        CheckTreeNode(node, findNodeText);
+        foreach (TreeNode childNode in node.Nodes)
         {
             CheckTreeNode(childNode, findNodeText);
             FindTreeViewText(childNode, findNodeText);
