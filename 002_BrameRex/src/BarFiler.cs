@@ -52,7 +52,7 @@ namespace BrameRex
 		/// State of the current batch; set by runprocess and reset to null by tidyUp, and
 		/// runprocess treats a non-null value as a request to stop the running batch.
 		/// </summary>
-		private TimerState s = null;
+		private TimerState batchState = null;
 		private string currentExtension = "";
 		/// <summary>
 		/// Opened by StartLog in append mode and closed by EndLog; SaveText writes to it only while
@@ -76,7 +76,7 @@ namespace BrameRex
 		/// </summary>
 		private string fbarcodeValues = "";
 		/// <summary>
-		/// getInputFiles walks option sets 0 up to this count minus one; nothing in this class
+		/// countInputFiles walks option sets 0 up to this count minus one; nothing in this class
 		/// changes it from 1.
 		/// </summary>
 		private int nOptionSets = 1;
@@ -198,8 +198,8 @@ namespace BrameRex
 		private const long ERROR_LOCK_VIOLATION = 33;
 
 		/// <summary>
-		/// Prefix shared by outputException and the catch in renameSplitFileX, which looks for it
-		/// so the prefix is not added twice to a message.
+		/// Prefix shared by throwOutputException and the catch in renameSplitFileX, which looks for
+		/// it so the prefix is not added twice to a message.
 		/// </summary>
 		private string outputErrorMessage = "Error creating or appending to ";
 
@@ -351,7 +351,7 @@ namespace BrameRex
 			AddText("Executing command: " + command + " /c " + commandArray[0] + "\r\n");
 			// Output and error are redirected only when logBatchOutput is set, in which case they
 			// are read asynchronously line by line; an unread pipe would stall the command.
-			Process rc = System.Diagnostics.Process.Start(new ProcessStartInfo(command, "/c " + commandString) {
+			Process process = System.Diagnostics.Process.Start(new ProcessStartInfo(command, "/c " + commandString) {
 				CreateNoWindow = true,
 				UseShellExecute = false,
 				RedirectStandardError = options.logBatchOutput,
@@ -359,7 +359,7 @@ namespace BrameRex
 			});
 
 			if (options.logBatchOutput) {
-				rc.OutputDataReceived += new DataReceivedEventHandler(
+				process.OutputDataReceived += new DataReceivedEventHandler(
 					(object sender, DataReceivedEventArgs e) => {
 						// At end of stream e.Data is null, so the handler passes just a line
 						// break, which AddText ignores.
@@ -367,24 +367,24 @@ namespace BrameRex
 					}
 				);
 
-				rc.BeginOutputReadLine();
+				process.BeginOutputReadLine();
 
-				rc.ErrorDataReceived += new DataReceivedEventHandler(
+				process.ErrorDataReceived += new DataReceivedEventHandler(
 					(object sender, DataReceivedEventArgs e) => {
 						AddText(e.Data + "\r\n");
 					}
 				);
 
-				rc.BeginErrorReadLine();
+				process.BeginErrorReadLine();
 			}
 
 			// Blocks the timer thread until the command ends, so the next file does not start
 			// while a hook is still running.
-			rc.WaitForExit();
+			process.WaitForExit();
 
-			AddText("Completed command with exit code: " + rc.ExitCode + "\r\n\r\n");
+			AddText("Completed command with exit code: " + process.ExitCode + "\r\n\r\n");
 
-			rc.Close();
+			process.Close();
 		}
 
 		private void AddText(string text)
@@ -422,12 +422,11 @@ namespace BrameRex
 			strDate += " " + now.ToString("HH") + "-" + now.Minute.ToString("00") + "-" + now.Second.ToString("00");
 			// Line breaks inside the message become spaces so every log entry stays on one line.
 			str = str.Replace("\r\n", " ");
-			string copyOfStr = str;
 			// Example: a message done of type INFO becomes the timestamp, a colon, INFO, a colon
 			// and done, ended by a line break.
-			copyOfStr = strDate + ":" + type.ToString() + ":" + copyOfStr + "\r\n";
+			string logLine = strDate + ":" + type.ToString() + ":" + str + "\r\n";
 
-			options.AddDebug("BarFiler: AddText: " + copyOfStr + "\r\n");
+			options.AddDebug("BarFiler: AddText: " + logLine + "\r\n");
 
 			// The text is put in the state field that matches its type so SetStatusBoxes can show
 			// it; the fields are emptied again after the form is updated so the next refresh does
@@ -455,11 +454,11 @@ namespace BrameRex
 
 			if (doAddText) {
 				if (mainForm != null) {
-					mainForm.AddText(copyOfStr);
+					mainForm.AddText(logLine);
 				} else if (barFilerService != null) {
-					barFilerService.AddText(copyOfStr);
+					barFilerService.AddText(logLine);
 				}
-				SaveText(copyOfStr);
+				SaveText(logLine);
 			}
 
 			if (tmrState != null) {
@@ -1010,11 +1009,10 @@ namespace BrameRex
 
 			// GetTempFileName creates an empty .tmp file; the results go to a .csv name beside it
 			// and both files are deleted at the end.
-			string temp = System.IO.Path.GetTempFileName();
-			string temp2 = temp;
-			temp = temp.Replace(".tmp", ".csv");
+			string tmpPath = System.IO.Path.GetTempFileName();
+			string csvPath = tmpPath.Replace(".tmp", ".csv");
 
-			barcode.SaveResults(temp);
+			barcode.SaveResults(csvPath);
 
 			// When results.csv already exists, the header row of the new results is skipped so the
 			// file keeps a single header.
@@ -1023,7 +1021,7 @@ namespace BrameRex
 				append = true;
 			}
 
-			using StreamReader reader = new StreamReader(temp);
+			using StreamReader reader = new StreamReader(csvPath);
 			using StreamWriter writer = new StreamWriter(outputResultsPath, true);
 
 			FileInfo fileInfo = new FileInfo(outputImagePath);
@@ -1072,8 +1070,8 @@ namespace BrameRex
 			reader.Close();
 			writer.Close();
 
-			System.IO.File.Delete(temp2);
-			System.IO.File.Delete(temp);
+			System.IO.File.Delete(tmpPath);
+			System.IO.File.Delete(csvPath);
 		}
 
 		private void turnOffBarcodeTypes(TalmeFen.BarcodeReader barcode)
@@ -1094,7 +1092,6 @@ namespace BrameRex
 			barcode.ReadQRCode = false;
 			barcode.ReadCode93 = false;
 			barcode.ReadDatabar = false;
-			barcode.ReadCode93 = false;
 		}
 
 		private void SetBarcodeOptions(TimerState tmrState, TalmeFen.BarcodeReader barcode, FileInfo f)
@@ -1104,13 +1101,13 @@ namespace BrameRex
 			// pdfColorDepth 0, 1 and 2 map to 1, 8 and 24 bits per pixel for PDF rendering; other
 			// values leave the previous setting in place.
 			switch (options.pdfColorDepth) {
-				case 0:
+				case (int)ColorDepth.BW:
 					barcode.PdfBpp = 1;
 					break;
-				case 1:
+				case (int)ColorDepth.GRAY:
 					barcode.PdfBpp = 8;
 					break;
-				case 2:
+				case (int)ColorDepth.COLOR:
 					barcode.PdfBpp = 24;
 					break;
 			}
@@ -1301,16 +1298,15 @@ namespace BrameRex
 			// fixed barcode zone
 			if (options.useBarcodeZone) {
 				// rectangle as a percentage of the page width and height
-				Rectangle R = new Rectangle(options.leftPos, options.topPos,
+				Rectangle zoneRect = new Rectangle(options.leftPos, options.topPos,
 					options.rightPos - options.leftPos,
 					options.bottomPos - options.topPos);
 
-				barcode.SetScanRect(R, 1);
+				barcode.SetScanRect(zoneRect, 1);
 			} else {
 				// Without a zone the full 0-100 rectangle is set, replacing any zone left from an
 				// earlier file.
-				Rectangle r1 = new Rectangle(0, 0, 100, 100);
-				barcode.SetScanRect(r1, 1);
+				barcode.SetScanRect(new Rectangle(0, 0, 100, 100), 1);
 			}
 
 			// Maximum barcodes to read per page
@@ -1371,8 +1367,7 @@ namespace BrameRex
 				return;
 			}
 
-			int n = 0;
-			n = barcode.GetBlankPageCount();
+			int n = barcode.GetBlankPageCount();
 
 			String blankInfo = " blank pages";
 
@@ -1963,7 +1958,7 @@ namespace BrameRex
 				// visits.
 				int page = 1;
 				int lastpage = 1;
-				int outputIndex = 1;
+				int outputStartPage = 1;
 				int fileIndex = 1;
 
 				string Vals = "";
@@ -2052,15 +2047,15 @@ namespace BrameRex
 							updateFilterValues(tmrState);
 
 							Vals += Val;
-							outputIndex = page + 1;
+							outputStartPage = page + 1;
 							lastpage = nextPage;
 						} else if (options.splitMode == SPLITMODES.NO_BARCODES) {
-							outputIndex = page + 1;
+							outputStartPage = page + 1;
 						} else if (options.splitMode == SPLITMODES.ONLY_BARCODES) {
-							outputIndex = page;
-							lastpage = outputIndex;
+							outputStartPage = page;
+							lastpage = outputStartPage;
 						} else {
-							outputIndex = page;
+							outputStartPage = page;
 						}
 
 						// Output happens only when the barcode moves to a new page in a splitting
@@ -2086,7 +2081,7 @@ namespace BrameRex
 									v = barcodeNum - 1;
 								}
 
-								renameSplitFile(tmrState, f, Vals, outputIndex, lastpage, v, fileIndex);
+								renameSplitFile(tmrState, f, Vals, outputStartPage, lastpage, v, fileIndex);
 								fileIndex++;
 								Vals = "";
 							}
@@ -2109,58 +2104,58 @@ namespace BrameRex
 
 				// output remaining pages
 				if (options.processNoBarcodeImages && nBarcodes == 0) {
-					outputIndex = nextPage;
+					outputStartPage = nextPage;
 				} else if (options.splitMode == SPLITMODES.LAST_PAGE) {
-					outputIndex = nextPage + 1;
+					outputStartPage = nextPage + 1;
 				} else if (options.splitMode == SPLITMODES.NO_BARCODES) {
-					outputIndex = nextPage + 1;
+					outputStartPage = nextPage + 1;
 				} else {
-					outputIndex = nextPage;
+					outputStartPage = nextPage;
 				}
 
 				if (options.splitMode == SPLITMODES.ONLY_BARCODES) {
-					lastpage = outputIndex;
+					lastpage = outputStartPage;
 				} else {
 					lastpage = -1;
 				}
 
 				// Negative starts are clamped to 0, which SendFileToDestA treats as the start of
 				// the document.
-				if (outputIndex < 0) {
-					outputIndex = 0;
+				if (outputStartPage < 0) {
+					outputStartPage = 0;
 				}
 
 				// Nothing remains when the range would start past the last page, as in LAST_PAGE
 				// mode with a barcode on the final page.
-				if (outputIndex <= tmrState.currentPageCount) {
-					int b;
+				if (outputStartPage <= tmrState.currentPageCount) {
+					int barcodeIndex;
 
 					// In LAST_PAGE mode trailing pages have no closing barcode, so they carry no
 					// barcode index and go to the exception folder unless processNoBarcodeImages
 					// is set.
 					if (options.splitMode == SPLITMODES.LAST_PAGE) {
 						tmrState.currentUnfilteredBarcodeValue = "";
-						b = -1;
+						barcodeIndex = -1;
 						tmrState.info = "No barcode on final page";
 					} else {
-						b = nBarcodes;
+						barcodeIndex = nBarcodes;
 					}
 
 					// Non-split modes write the whole document from page 1 with every value
 					// collected.
 					if (modeDontSplit()) {
-						renameSplitFile(tmrState, f, Vals, 1, lastpage, fileIndex, b);
+						renameSplitFile(tmrState, f, Vals, 1, lastpage, fileIndex, barcodeIndex);
 					} else if (options.splitMode == SPLITMODES.JPG_MODE) {
 						copyJpgFile(tmrState, f, Vals);
 					} else if (options.splitMode == SPLITMODES.LAST_PAGE) {
-						renameSplitFile(tmrState, f, Vals, outputIndex, lastpage, fileIndex, b, !options.processNoBarcodeImages);
+						renameSplitFile(tmrState, f, Vals, outputStartPage, lastpage, fileIndex, barcodeIndex, !options.processNoBarcodeImages);
 					} else if (
 						options.splitMode == SPLITMODES.FIRST_PAGE ||
 						options.splitMode == SPLITMODES.NO_BARCODES ||
 						options.splitMode == SPLITMODES.NEW_BARCODE ||
 						options.splitMode == SPLITMODES.ONLY_BARCODES)
 					{
-						renameSplitFile(tmrState, f, Vals, outputIndex, lastpage, fileIndex, b);
+						renameSplitFile(tmrState, f, Vals, outputStartPage, lastpage, fileIndex, barcodeIndex);
 					}
 				}
 
@@ -2193,7 +2188,7 @@ namespace BrameRex
 			// Only colour depth 0 asks for 1 bit per pixel; every other depth passes 0 to the
 			// renderer.
 			int Bpp = 0;
-			if (options.pdfColorDepth == 0) {
+			if (options.pdfColorDepth == (int)ColorDepth.BW) {
 				Bpp = 1;
 			}
 
@@ -2250,7 +2245,7 @@ namespace BrameRex
 			// A render or merge failure throws with the shared output error prefix; only a load
 			// failure returns false.
 			if (!doneSomething) {
-				outputException(output);
+				throwOutputException(output);
 			}
 
 			return doneSomething;
@@ -2317,22 +2312,22 @@ namespace BrameRex
 			}
 
 			// check the output file name template to see if it contains %VALUES or %VALUE
-			string check = orderBarcodeValues(barcodeValues);
+			string orderedValues = orderBarcodeValues(barcodeValues);
 
 			// The list is split on the first separator character only; without useValueSeparator
-			// the joined form drops the separator. Example with separator _ and values A_B: check
-			// is AB and valueSet is {A, B}.
-			string[] valueSet = check.Split(options.valueSeparator.ToCharArray()[0]);
+			// the joined form drops the separator. Example with separator _ and values A_B:
+			// orderedValues is AB and valueSet is {A, B}.
+			string[] valueSet = orderedValues.Split(options.valueSeparator.ToCharArray()[0]);
 
 			if (!options.useValueSeparator) {
-				check = check.Replace(options.valueSeparator, "");
+				orderedValues = orderedValues.Replace(options.valueSeparator, "");
 			}
 
 			// %VALUES contains %VALUE, so it is tested first: a template with %VALUES, or with
 			// neither, gives one output holding all values, while %VALUE alone writes the same
 			// pages once per value, e.g. files A and B for values A_B.
 			if (options.outputTemplate.Contains("%VALUES") || !options.outputTemplate.Contains("%VALUE")) {
-				renameSplitFileX(tmrState, f, check, page, lastPage, fileIndex, options.splitMode != SPLITMODES.JPG_MODE, currentBarcodeIndex, dest);
+				renameSplitFileX(tmrState, f, orderedValues, page, lastPage, fileIndex, options.splitMode != SPLITMODES.JPG_MODE, currentBarcodeIndex, dest);
 			} else {
 				for (int i = 0; i < valueSet.Length; i++) {
 					renameSplitFileX(tmrState, f, valueSet[i], page, lastPage, fileIndex, (i == valueSet.Length - 1), currentBarcodeIndex, dest);
@@ -2342,7 +2337,7 @@ namespace BrameRex
 			// The custom log follows the same rule, writing one line per value when its format
 			// uses %VALUE only.
 			if (options.customLogFormat.Contains("%VALUES") || !options.customLogFormat.Contains("%VALUE")) {
-				customLog(tmrState, f, check, page);
+				customLog(tmrState, f, orderedValues, page);
 			} else {
 				for (int i = 0; i < valueSet.Length; i++) {
 					customLog(tmrState, f, valueSet[i], page);
@@ -2576,7 +2571,7 @@ namespace BrameRex
 		{
 			// After a successful write the create-output hook receives the input path, output path
 			// and first and last page numbers.
-			if (SendFileToDestA(tmrState) == true) {
+			if (SendFileToDestA(tmrState)) {
 				ExecuteCommand(new String[] { options.cmdCreateOutputFile, tmrState.currentInputFile.FullName, tmrState.currentOutputPath, tmrState.currentPage.ToString(), (tmrState.currentPage + tmrState.currentOutputPageCount - 1).ToString() });
 				return;
 			}
@@ -2755,7 +2750,7 @@ namespace BrameRex
 			AddLog(tmrState, TREENODETYPE.OUTPUT, LOGTYPES.INFO, "Removed blank pages: " + removed);
 		}
 
-		private void outputException(string outFile)
+		private void throwOutputException(string outFile)
 		{
 			// Throws with the shared prefix so renameSplitFileX can log the message without adding
 			// the prefix again.
@@ -2788,7 +2783,7 @@ namespace BrameRex
 					// takes 0-based page numbers, and after the first page written every later
 					// page is appended.
 					if (Helper.HelperbrameRexHelperC(StrToUTF8ByteArray(inFile), StrToUTF8ByteArray(outFile), i - 1 /* start page */ , i - 1 /* end page */ , append) == -1) {
-						outputException(outFile);
+						throwOutputException(outFile);
 					}
 
 					append = 1;
@@ -2875,11 +2870,9 @@ namespace BrameRex
 			}
 			tmrState.currentOutputPageCount = (endPage - tmrState.currentPage + 1);
 
-			bool resp = calcOutputPath(tmrState);
-
 			// calcOutputPath may fail without making a selection in some cases (e.g. %VALUE with last page barcode filter)
 			// For now we send file to exception folder if possible
-			if (!resp) {
+			if (!calcOutputPath(tmrState)) {
 				// An empty relative path means token replacement threw or the template came out
 				// empty.
 				if (tmrState.currentOutputRelativePath.Length == 0) {
@@ -2896,9 +2889,8 @@ namespace BrameRex
 					AddLog(tmrState, TREENODETYPE.OUTPUT, LOGTYPES.OUTPUT, tmrState.currentOutputRelativePath + ", dest=" + tmrState.currentDest + ", pages=" + tmrState.pageRange + ", mode=" + tmrState.currentFileMode.ToString().ToLower());
 
 					string curOutRelPath = tmrState.currentOutputRelativePath;
-					string msg = "Cannot create output because file already exists and overwrite not permitted";
 
-					AddLog(tmrState, TREENODETYPE.OUTPUT, LOGTYPES.ERROR, msg);
+					AddLog(tmrState, TREENODETYPE.OUTPUT, LOGTYPES.ERROR, "Cannot create output because file already exists and overwrite not permitted");
 
 					// Only a non-exception destination is retried in the exception folder, so an
 					// exception output that cannot be named is logged and dropped.
@@ -3143,14 +3135,14 @@ namespace BrameRex
 			// An empty regex leaves the value unchanged and regexSuccess false, so an unused
 			// filter slot never matches.
 			if (regexFilter.Length > 0) {
-				string v = value;
+				string unfiltered = value;
 				try {
 					int k = 0;
 
 					value = "";
 
 					// Match regex filter to barcode value
-					Match m = Regex.Match(v, regexFilter);
+					Match m = Regex.Match(unfiltered, regexFilter);
 					if (m.Success) {
 						// groups captured in match
 						string[] matchedValue = new string[m.Groups.Count];
@@ -3164,7 +3156,7 @@ namespace BrameRex
 
 						// Use new format string to merge captured groups into single string value
 						value = string.Format(formatFilter, matchedValue);
-						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.BARCODE_INFO, "Value " + v + " matches pattern " + regexFilter);
+						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.BARCODE_INFO, "Value " + unfiltered + " matches pattern " + regexFilter);
 					} else {
 						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.BARCODE_INFO, "Value does not match pattern " + regexFilter);
 					}
@@ -3281,7 +3273,7 @@ namespace BrameRex
 
 				AddText("\r\nProcess file containing pages " + firstPage + " to " + lastPage + "\r\n");
 
-				string append = "";
+				string barcodeValues = "";
 
 				// Every barcode whose page falls in the block adds its filtered value, joined with
 				// the separator, and the last such barcode supplies the crop index.
@@ -3289,11 +3281,11 @@ namespace BrameRex
 					int barcodePage = getBarStringPage (i);
 
 					if (barcodePage >= firstPage && barcodePage <= lastPage) {
-						if (append.Length > 0) {
-							append += options.valueSeparator;
+						if (barcodeValues.Length > 0) {
+							barcodeValues += options.valueSeparator;
 						}
 
-						append += filterValue(tmrState, i);
+						barcodeValues += filterValue(tmrState, i);
 
 						curBarcodeIndex = i;
 						updateFilterValues(tmrState);
@@ -3302,8 +3294,8 @@ namespace BrameRex
 
 				// A block with no barcodes goes to the exception folder unless
 				// processNoBarcodeImages is set.
-				renameSplitFile(tmrState, f, append, firstPage, lastPage, outputNum, curBarcodeIndex, (append.Length == 0 && !options.processNoBarcodeImages));
-				if (append.Length == 0) {
+				renameSplitFile(tmrState, f, barcodeValues, firstPage, lastPage, outputNum, curBarcodeIndex, (barcodeValues.Length == 0 && !options.processNoBarcodeImages));
+				if (barcodeValues.Length == 0) {
 					AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.WARNING, "No barcodes found in pages " + firstPage + " to " + lastPage);
 				}
 
@@ -3602,28 +3594,28 @@ namespace BrameRex
 				return;
 			}
 
-			int l1, l2;
-			l1 = file.LastIndexOf('/');
-			l2 = file.LastIndexOf('\\');
-			int t = l1 > l2 ? l1 : l2;
+			int lastSlash, lastBackslash;
+			lastSlash = file.LastIndexOf('/');
+			lastBackslash = file.LastIndexOf('\\');
+			int lastSeparator = lastSlash > lastBackslash ? lastSlash : lastBackslash;
 
-			if (t < 0) {
+			if (lastSeparator < 0) {
 				return;
 			}
 
-			Directory.CreateDirectory(file.Substring(0, t));
+			Directory.CreateDirectory(file.Substring(0, lastSeparator));
 		}
 
-		private bool debenuConvertImagetoPDF(TimerState tmrState, string tifInputPath, string pdfOutputPath, int start, int end)
+		private bool debenuConvertImagetoPDF(TimerState tmrState, string imageInputPath, string pdfOutputPath, int start, int end)
 		{
 			int document = 0;
 			int currentDocument = -1;
 
 			// An image count of 0 is treated as one page, and a range below 1 is widened to cover
 			// every image in the file.
-			int tifPages = qp.GetImagePageCount(tifInputPath);
-			if (tifPages == 0) {
-				tifPages = 1;
+			int imagePages = qp.GetImagePageCount(imageInputPath);
+			if (imagePages == 0) {
+				imagePages = 1;
 			}
 
 			if (start < 1) {
@@ -3631,7 +3623,7 @@ namespace BrameRex
 			}
 
 			if (end < 1) {
-				end = tifPages;
+				end = imagePages;
 			}
 
 			bool success = false;
@@ -3660,7 +3652,7 @@ namespace BrameRex
 					success = true;
 
 					// Add an image from the TIFF document at page 'i' into the image collection
-					int imageId = qp.AddImageFromFile(tifInputPath, pageNumber);
+					int imageId = qp.AddImageFromFile(imageInputPath, pageNumber);
 
 					if (imageId == 0) {
 						throw new Exception("Convert to PDF: Failed to add image from TIF document");
@@ -3736,7 +3728,7 @@ namespace BrameRex
 				// The first failing page throws with the output error prefix, and no further pages
 				// are written.
 				if (doError) {
-					outputException(pdfOutputPath);
+					throwOutputException(pdfOutputPath);
 				}
 			}
 
@@ -3942,7 +3934,7 @@ namespace BrameRex
 
 			// A 0 from the save or extract call throws with the output error prefix.
 			if (success == 0) {
-				outputException(output);
+				throwOutputException(output);
 			}
 
 			return true;
@@ -3957,31 +3949,31 @@ namespace BrameRex
 				return value;
 			}
 
-			if (loadLookupTable(tmrState) == true) {
+			if (loadLookupTable(tmrState)) {
 				// Determine field seperator based off extension
-				char[] charlist;
+				char[] separators;
 
 				// The field separator follows the table's extension: comma for .csv, tab for .tsv,
 				// either for any other name.
 				if (options.lookupPath.EndsWith(".csv", StringComparison.CurrentCultureIgnoreCase)) {
-					charlist = ",".ToCharArray();
+					separators = ",".ToCharArray();
 				} else if (options.lookupPath.EndsWith(".tsv", StringComparison.CurrentCultureIgnoreCase)) {
-					charlist = "\t".ToCharArray();
+					separators = "\t".ToCharArray();
 				} else {
-					charlist = "\t,".ToCharArray();
+					separators = "\t,".ToCharArray();
 				}
 
-				foreach (String m in luTable) {
+				foreach (String line in luTable) {
 					// field lookup must be matched from start of first field
-					string[] table = m.Split(charlist);
+					string[] fields = line.Split(separators);
 
 					// The first row whose first field equals the value exactly, case included,
 					// wins and its second field is returned; row ABC,Invoice maps ABC to Invoice.
 					// A row without a second field maps nothing.
-					if (table.Length > 1 && table[0] == value) {
-						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.INFO, "Mapped <" + value + "> to <" + table[1] + "> using look up table");
+					if (fields.Length > 1 && fields[0] == value) {
+						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.INFO, "Mapped <" + value + "> to <" + fields[1] + "> using look up table");
 
-						return table[1];
+						return fields[1];
 					}
 				}
 			}
@@ -4003,7 +3995,7 @@ namespace BrameRex
 				{
 				}
 			} catch (IOException e) {
-				int errorCode = Marshal.GetHRForException((Exception)e) & 0xFFFF;
+				int errorCode = Marshal.GetHRForException(e) & 0xFFFF;
 
 				return (errorCode == ERROR_SHARING_VIOLATION || errorCode == ERROR_LOCK_VIOLATION);
 			}
@@ -4020,9 +4012,7 @@ namespace BrameRex
 		{
 			// Loads the PDF only to read its page count and removes it again. On failure -1 is
 			// returned, with needsReprocess set when the file seems locked so nextFile retries it.
-			int code = qp.LoadFromFile(inputPDF, "");
-
-			if (code == 1) {
+			if (qp.LoadFromFile(inputPDF, "") == 1) {
 				int document = qp.SelectedDocument();
 				int count = qp.PageCount();
 				qp.RemoveDocument(document);
@@ -4102,7 +4092,7 @@ namespace BrameRex
 			return true;
 		}
 
-		public int getInputFiles()
+		public int countInputFiles()
 		{
 			// Counting is skipped unless option set 0 is current, because the loop switches
 			// through every set and finishes by selecting set 0.
@@ -4167,9 +4157,9 @@ namespace BrameRex
 			string curFile = "__TESTFILE__.txt";
 
 			try {
-				StreamWriter sr = new StreamWriter(String.Join("/", new String[] { dirPath, curFile }), false);
-				sr.WriteLine(curFile);
-				sr.Close();
+				StreamWriter writer = new StreamWriter(String.Join("/", new String[] { dirPath, curFile }), false);
+				writer.WriteLine(curFile);
+				writer.Close();
 
 				File.Delete(String.Join("/", new String[] { dirPath, curFile }));
 			} catch (UnauthorizedAccessException) {
@@ -4232,7 +4222,7 @@ namespace BrameRex
 			allInputsCreated = 0;
 
 			// A call while a batch state exists acts as a stop request instead of a start.
-			if (s != null) {
+			if (batchState != null) {
 				stop();
 				return;
 			}
@@ -4244,14 +4234,14 @@ namespace BrameRex
 
 			// Counts files across option sets for the overall totals before the real listing
 			// below.
-			getInputFiles();
+			countInputFiles();
 
 			MakeTempFolder();
 
 			options.SaveOptions();
 
 			if (options.inputFolder == "" || options.outputFolder == "" || options.exceptionFolder == "") {
-				AddLog(s, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Input, output and exception folders not configured");
+				AddLog(batchState, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Input, output and exception folders not configured");
 				return;
 			}
 
@@ -4259,7 +4249,7 @@ namespace BrameRex
 
 			StartLog(startTime);
 
-			resultsPath = options.logFolder ; resultsPath += "\\results.csv";
+			resultsPath = options.logFolder + "\\results.csv";
 
 			if (options.clearLogFiles) {
 				try {
@@ -4268,73 +4258,73 @@ namespace BrameRex
 				}
 			}
 
-			SetStatusBoxes(s);
+			SetStatusBoxes(batchState);
 			outputFileIndex = 1;
 
-			// From here s marks a running batch; tidyUp resets it to null at the end.
-			s = new TimerState();
-			s.t = DateTime.Now;
+			// From here batchState marks a running batch; tidyUp resets it to null at the end.
+			batchState = new TimerState();
+			batchState.runStartTime = DateTime.Now;
 
 			folderDateUpdateAllowed = true;
 
 			if (options.jpgLinkedRuns) {
-				s.jpgFileIndex = jpgFileIndex;
-				s.jpgLastBarcodeValue = jpgLastBarcodeValue;
+				batchState.jpgFileIndex = jpgFileIndex;
+				batchState.jpgLastBarcodeValue = jpgLastBarcodeValue;
 			}
 
 			try {
 				// The file list is fixed here; files that arrive during the batch wait for the
 				// next run.
-				s.dirFiles = getFileInfo();
+				batchState.dirFiles = getFileInfo();
 			} catch (Exception) {
-				s.stopped = true;
-				AddLog(s, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Error opening input folder");
+				batchState.stopped = true;
+				AddLog(batchState, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Error opening input folder");
 				tidyUp();
 				return;
 			}
 
-			s.index = 0;
-			s.uid = 0;
-			s.count = s.dirFiles.Length;
-			s.totalInputCount = s.count;
-			s.totalPossibleInputCount = totalNumberOfPossibleInputFiles;
-			s.lastCheckTime = lastCheckTime;
-			s.totalInputSize = totalSizeOfInput(s.dirFiles);
-			s.currentInputFile = null;
-			s.userSelectedInputFiles = userSelectedInputFiles;
+			batchState.index = 0;
+			batchState.uid = 0;
+			batchState.count = batchState.dirFiles.Length;
+			batchState.totalInputCount = batchState.count;
+			batchState.totalPossibleInputCount = totalNumberOfPossibleInputFiles;
+			batchState.lastCheckTime = lastCheckTime;
+			batchState.totalInputSize = totalSizeOfInput(batchState.dirFiles);
+			batchState.currentInputFile = null;
+			batchState.userSelectedInputFiles = userSelectedInputFiles;
 
 			// With useSameFolder, user-selected files are written next to the first selected file.
 			if (userSelectedInputFiles && options.useSameFolder) {
-				s.outputFolder = s.dirFiles[0].Directory.FullName;
+				batchState.outputFolder = batchState.dirFiles[0].Directory.FullName;
 			} else {
-				s.outputFolder = options.outputFolder;
+				batchState.outputFolder = options.outputFolder;
 			}
 
-			TimerCallback functptr = new TimerCallback(nextFile);
+			TimerCallback nextFileCallback = new TimerCallback(nextFile);
 
 			SetRunButtonText("Stop");
 			EnableOptions(false);
 
-			s.running = true;
-			s.batchStartTime = startTime;
+			batchState.running = true;
+			batchState.batchStartTime = startTime;
 
-			AddLog(s, TREENODETYPE.UNSPECIFIED, LOGTYPES.BATCH, "start");
-			AddLog(s, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "BrameRex Version " + Assembly.GetEntryAssembly().GetName().Version);
+			AddLog(batchState, TREENODETYPE.UNSPECIFIED, LOGTYPES.BATCH, "start");
+			AddLog(batchState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "BrameRex Version " + Assembly.GetEntryAssembly().GetName().Version);
 
 			if (userSelectedInputFiles) {
-				AddLog(s, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "Processing user selected input files");
+				AddLog(batchState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "Processing user selected input files");
 			} else {
-				AddLog(s, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "Processing files from: " + options.inputFolder);
+				AddLog(batchState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "Processing files from: " + options.inputFolder);
 			}
 
-			AddLog(s, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "Output folder: " + s.outputFolder);
+			AddLog(batchState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "Output folder: " + batchState.outputFolder);
 
-			s.info = "";
+			batchState.info = "";
 
 			// A due time of 0 with period 0 fires the callback once, right away; nextFile re-arms
 			// the timer with Change after each file, so files are handled one at a time on a pool
 			// thread.
-			s.tmr = new System.Threading.Timer(functptr, s, 0, 0);
+			batchState.tmr = new System.Threading.Timer(nextFileCallback, batchState, 0, 0);
 		}
 
 		long totalSizeOfInput(FileInfo[] dirFiles)
@@ -4356,8 +4346,8 @@ namespace BrameRex
 				dirFiles = new FileInfo[inputFileNames.Length];
 
 				int i = 0;
-				foreach (String s in inputFileNames) {
-					dirFiles[i++] = new FileInfo(s);
+				foreach (String fileName in inputFileNames) {
+					dirFiles[i++] = new FileInfo(fileName);
 				}
 
 				return dirFiles;
@@ -4422,67 +4412,68 @@ namespace BrameRex
 
 		private void tidyUp()
 		{
-			// Restores the Run button, clears s so a new run can start, and closes the log.
+			// Restores the Run button, clears batchState so a new run can start, and closes the
+			// log.
 			SetButton("Run");
 			EnableOptions(true);
 
-			s = null;
+			batchState = null;
 
 			EndLog();
 		}
 
 		private void nextFile(object state)
 		{
-			TimerState tmr = (TimerState)state;
+			TimerState tmrState = (TimerState)state;
 
 			// While a retry countdown runs, the timer ticks once a second, showing a warning until
 			// the last second; the file is processed again when the countdown reaches zero.
-			if (--tmr.reprocessCountDown > 0) {
-				if (tmr.reprocessCountDown == 1) {
-					tmr.warning = "";
+			if (--tmrState.reprocessCountDown > 0) {
+				if (tmrState.reprocessCountDown == 1) {
+					tmrState.warning = "";
 				} else {
-					tmr.warning = "Waiting for reprocess";
+					tmrState.warning = "Waiting for reprocess";
 				}
 
-				SetStatusBoxes(tmr);
-				tmr.tmr.Change(1000, 0);
+				SetStatusBoxes(tmrState);
+				tmrState.tmr.Change(1000, 0);
 				return;
 			}
 
 			// The pre-run hook runs with the input and output folders before the first file.
-			if (tmr.index == 0) {
+			if (tmrState.index == 0) {
 				SetText("");
 				if (options.onlyProcessNewFiles) {
-					AddLog (tmr, TREENODETYPE.INPUT, LOGTYPES.INFO, "Looking for files added since " + lastCheckTime);
+					AddLog (tmrState, TREENODETYPE.INPUT, LOGTYPES.INFO, "Looking for files added since " + lastCheckTime);
 				}
 
 				ExecuteCommand(new String[] { options.cmdPreRun, options.inputFolder, options.outputFolder });
 			}
 
-			tmr.needsReprocess = false;
+			tmrState.needsReprocess = false;
 
 			// End of batch, either all files done or a stop requested: totals are logged, the
 			// state and UI are tidied, then the post-run hook runs and the program may close.
-			if (tmr.stopped || tmr.index >= tmr.count) {
-				tmr.stopped = true;
+			if (tmrState.stopped || tmrState.index >= tmrState.count) {
+				tmrState.stopped = true;
 
-				if (tmr.totalInputCount == 0) {
-					if (tmr.totalPossibleInputCount > 0) {
-						AddLog(tmr, TREENODETYPE.INPUT, LOGTYPES.WARNING, "No file in the input folder meets your current selection criteria");
+				if (tmrState.totalInputCount == 0) {
+					if (tmrState.totalPossibleInputCount > 0) {
+						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.WARNING, "No file in the input folder meets your current selection criteria");
 					} else {
-						AddLog(tmr, TREENODETYPE.INPUT, LOGTYPES.WARNING, "No input files found");
+						AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.WARNING, "No input files found");
 					}
 				}
 
-				tmr.currentInputFile = null;		// stop rename sendfile attempt being made later
+				tmrState.currentInputFile = null;		// stop rename sendfile attempt being made later
 
-				AddLog(tmr, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, tmr.totalInputCount + " file(s) processed");
-				AddLog(tmr, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, tmr.outputs + " file(s) created");
-				AddLog(tmr, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, tmr.exceptions + " exception(s)");
-				AddLog(tmr, TREENODETYPE.UNSPECIFIED, LOGTYPES.BATCH, "end " + (DateTime.Now - tmr.t));
+				AddLog(tmrState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, tmrState.totalInputCount + " file(s) processed");
+				AddLog(tmrState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, tmrState.outputs + " file(s) created");
+				AddLog(tmrState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, tmrState.exceptions + " exception(s)");
+				AddLog(tmrState, TREENODETYPE.UNSPECIFIED, LOGTYPES.BATCH, "end " + (DateTime.Now - tmrState.runStartTime));
 
-				tmr.info = "";
-				tmr.tidy();
+				tmrState.info = "";
+				tmrState.tidy();
 				tidyUp();
 
 				ExecuteCommand(new String[] { options.cmdPostRun, options.inputFolder, options.outputFolder });
@@ -4506,40 +4497,40 @@ namespace BrameRex
 			haveOutputCustomLog = false;
 			newFileName = "";
 
-			FileInfo f = tmr.dirFiles[tmr.index];
+			FileInfo f = tmrState.dirFiles[tmrState.index];
 
 			// show pre-processing commands
 			ExecuteCommand(new String[] { options.cmdPreProcessFile, f.FullName });
 
 			// Finally process the file
-			tmr.exceptionDetected = false;
+			tmrState.exceptionDetected = false;
 			// The pre- and post-processing hooks wrap this call, so they run for every attempt on
 			// the file.
-			ProcessFile(tmr, tmr.dirFiles[tmr.index]);
+			ProcessFile(tmrState, tmrState.dirFiles[tmrState.index]);
 
-			tmr.currentOutputRelativePath = "";
-			tmr.scanning = tmr.splitting = false;
+			tmrState.currentOutputRelativePath = "";
+			tmrState.scanning = tmrState.splitting = false;
 
 			// show post-processing commands
 			ExecuteCommand(new String[] { options.cmdPostProcessFile, f.FullName });
 
 			// if custom log is enabled then write a log entry if no log entry was output
 			if (!haveOutputCustomLog) {
-				customLog(tmr, tmr.dirFiles[tmr.index], "", 1); 
+				customLog(tmrState, tmrState.dirFiles[tmrState.index], "", 1); 
 			}
 
-			int di = options.reprocessInterval;
-			int L = options.reprocessLimit;
+			int retryInterval = options.reprocessInterval;
+			int retryLimit = options.reprocessLimit;
 
 			// A flagged file is retried up to reprocessLimit times, waiting reprocessInterval
 			// seconds each time; the index is not advanced, so the same file is handled again.
-			if (tmr.running && tmr.needsReprocess && options.reprocessLockedFiles && tmr.reprocessCount < options.reprocessLimit) {
-				AddLog(null, TREENODETYPE.INPUT, LOGTYPES.ERROR, "File locked by another process - waiting for retry in " + di + " seconds, " + (L - tmr.reprocessCount) + " attempts remain");
-				tmr.reprocessCount++;
-				tmr.reprocessCountDown = di;
+			if (tmrState.running && tmrState.needsReprocess && options.reprocessLockedFiles && tmrState.reprocessCount < options.reprocessLimit) {
+				AddLog(null, TREENODETYPE.INPUT, LOGTYPES.ERROR, "File locked by another process - waiting for retry in " + retryInterval + " seconds, " + (retryLimit - tmrState.reprocessCount) + " attempts remain");
+				tmrState.reprocessCount++;
+				tmrState.reprocessCountDown = retryInterval;
 
-				AddLog(tmr, TREENODETYPE.INPUT, LOGTYPES.ERROR, "File open error - retry " + tmr.reprocessCount + " in " + di + " seconds");
-				tmr.tmr.Change(1000, 0);
+				AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.ERROR, "File open error - retry " + tmrState.reprocessCount + " in " + retryInterval + " seconds");
+				tmrState.tmr.Change(1000, 0);
 				return;
 			}
 
@@ -4547,27 +4538,27 @@ namespace BrameRex
 			initValues();
 
 			// A file that threw during processing is copied whole to the exception folder.
-			if (tmr.exceptionDetected) {
-				copyToExceptionFolder(tmr, tmr.dirFiles[tmr.index], "");
+			if (tmrState.exceptionDetected) {
+				copyToExceptionFolder(tmrState, tmrState.dirFiles[tmrState.index], "");
 			}
 
 			// The input is moved by copying it to the processed folder with the %ORIG%ORD
 			// template, which adds (1), (2) on a name clash, and then deleting it, so this works
 			// across drives.
-			if (options.moveAfterProcessing && !tmr.exceptionDetected) {
-				AddLog(tmr, TREENODETYPE.INPUT, LOGTYPES.INFO, "Moving input file to processed folder");
+			if (options.moveAfterProcessing && !tmrState.exceptionDetected) {
+				AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.INFO, "Moving input file to processed folder");
 
 				string outputName = options.processedFolder;
 
 				outputName += "\\";
-				outputName += tmr.dirFiles[tmr.index].Name;
+				outputName += tmrState.dirFiles[tmrState.index].Name;
 
 				try {
 					// Attributes are reset to Normal so a read-only input can be deleted
 					// afterwards.
-					File.SetAttributes(tmr.dirFiles[tmr.index].FullName, FileAttributes.Normal);
+					File.SetAttributes(tmrState.dirFiles[tmrState.index].FullName, FileAttributes.Normal);
 				} catch {
-					AddLog(tmr, TREENODETYPE.INPUT, LOGTYPES.WARNING, "Failed to set file attributes on input file");
+					AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.WARNING, "Failed to set file attributes on input file");
 				}
 
 				// Move PDF or image file to processed folder 
@@ -4578,39 +4569,39 @@ namespace BrameRex
 
 					if (File.Exists(outputName)) {
 						// can't move - file already exists so copy using unique processed filename
-						renameSplitFile(tmr, tmr.dirFiles[tmr.index], "", 0, 0, 1, -1, RENAME_DESTINATIONS.PROCESSED_FOLDER);
+						renameSplitFile(tmrState, tmrState.dirFiles[tmrState.index], "", 0, 0, 1, -1, RENAME_DESTINATIONS.PROCESSED_FOLDER);
 
 						// Now delete the input file
-						File.Delete(tmr.dirFiles[tmr.index].FullName);
+						File.Delete(tmrState.dirFiles[tmrState.index].FullName);
 
 					} else {
 						// do this instead of move because file might be moved across partitions
-						renameSplitFile(tmr, tmr.dirFiles[tmr.index], "", 0, 0, 1, -1, RENAME_DESTINATIONS.PROCESSED_FOLDER);
+						renameSplitFile(tmrState, tmrState.dirFiles[tmrState.index], "", 0, 0, 1, -1, RENAME_DESTINATIONS.PROCESSED_FOLDER);
 
 						// Now delete the input file
-						File.Delete(tmr.dirFiles[tmr.index].FullName);
+						File.Delete(tmrState.dirFiles[tmrState.index].FullName);
 					}
 				} catch (Exception e) {
-					AddLog(tmr, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Error moving input file, " + e.ToString());
+					AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Error moving input file, " + e.ToString());
 				}
 
-			} else if (options.deleteInputImages && !tmr.outputFileError) {
-				AddLog(null, TREENODETYPE.INPUT, LOGTYPES.INFO, "Deleting input file: " + tmr.dirFiles[tmr.index].Name);
+			} else if (options.deleteInputImages && !tmrState.outputFileError) {
+				AddLog(null, TREENODETYPE.INPUT, LOGTYPES.INFO, "Deleting input file: " + tmrState.dirFiles[tmrState.index].Name);
 
 				try {
 					// Delete the file
-					File.Delete(tmr.dirFiles[tmr.index].FullName);
+					File.Delete(tmrState.dirFiles[tmrState.index].FullName);
 				} catch (Exception e) {
-					AddLog(tmr, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Error deleting input file, " + e.Message);
+					AddLog(tmrState, TREENODETYPE.INPUT, LOGTYPES.ERROR, "Error deleting input file, " + e.Message);
 				}
 			}
 
-			tmr.index++;
+			tmrState.index++;
 
 			// The next tick is scheduled only while the state is running; stop() fires the timer
 			// itself when it is not.
-			if (tmr.running) {
-				tmr.tmr.Change(0, 0);
+			if (tmrState.running) {
+				tmrState.tmr.Change(0, 0);
 			}
 		}
 
@@ -4624,12 +4615,12 @@ namespace BrameRex
 			// the pattern; with processSubFolders, recursion enters every subfolder, matching or
 			// not.
 			if (topLevel || testDirName(dir)) {
-				FileInfo[] info = getFilesInFolder(dir);
+				FileInfo[] files = getFilesInFolder(dir);
 				int start = dirFiles.Length;
-				Array.Resize(ref dirFiles, dirFiles.Length + info.Length);
+				Array.Resize(ref dirFiles, dirFiles.Length + files.Length);
 
-				foreach (FileInfo i in info) {
-					dirFiles[start++] = i;
+				foreach (FileInfo file in files) {
+					dirFiles[start++] = file;
 				}
 			}
 
@@ -4637,8 +4628,8 @@ namespace BrameRex
 				return;
 			}
 
-			foreach (System.IO.DirectoryInfo j in dir.GetDirectories()) {
-				getDirFileInfo(j, false);
+			foreach (System.IO.DirectoryInfo subDir in dir.GetDirectories()) {
+				getDirFileInfo(subDir, false);
 			}
 		}
 
@@ -4662,14 +4653,12 @@ namespace BrameRex
 				AddText(f.Name + " has last write time of " + f.LastWriteTime);
 				AddText("MinModTime is " + time);
 
-				int t = options.minFileModTime;
-
 				if (f.LastWriteTime.CompareTo(checkTime) > 0 ||
 					f.CreationTime.CompareTo(checkTime) > 0) {
 					AddLog(tmrState, TREENODETYPE.UNSPECIFIED, LOGTYPES.INFO, "File needs to be reprocessed");
 					tmrState.needsReprocess = true;
 
-					tmrState.errorMessage = "File modified or created within the last " + t + " seconds";
+					tmrState.errorMessage = "File modified or created within the last " + options.minFileModTime + " seconds";
 					throw new Exception(tmrState.errorMessage);
 				}
 			}
@@ -4683,9 +4672,7 @@ namespace BrameRex
 				return false;
 			}
 
-			bool addme = f.LastWriteTime.CompareTo(lastCheckTime) > 0;
-
-			return addme;
+			return f.LastWriteTime.CompareTo(lastCheckTime) > 0;
 		}
 
 		private FileInfo[] getFilesInFolder(DirectoryInfo dir)
@@ -4698,7 +4685,7 @@ namespace BrameRex
 			// the registry under the folder's full path.
 			lastCheckTime = DateTime.FromBinary(0);
 
-			if (options.onlyProcessNewFiles == true) {
+			if (options.onlyProcessNewFiles) {
 				// the last check time of each folder is kept in the registry
 				try {
 					r = r.CreateSubKey(options.regStr + "\\Folders");
@@ -4856,26 +4843,26 @@ namespace BrameRex
 
 		public void stop()
 		{
-			if (s == null) {
+			if (batchState == null) {
 				return;
 			}
 
-			AddLog(s, TREENODETYPE.UNSPECIFIED, LOGTYPES.WARNING, "Stopped");
+			AddLog(batchState, TREENODETYPE.UNSPECIFIED, LOGTYPES.WARNING, "Stopped");
 
 			// Aborting ends the polling loop in WaitForCompletion, and the stopped flag is checked
 			// by ProcessFile and nextFile; if the state is not running, the timer is fired at once
 			// so nextFile can end the batch.
 			barcode.ScanBarCodeAbort();
-			s.stopped = true;
+			batchState.stopped = true;
 
-			if (!s.running) {
-				s.tmr.Change(0, 0);
+			if (!batchState.running) {
+				batchState.tmr.Change(0, 0);
 			}
 		}
 
 		public bool isActive()
 		{
-			return s != null && !s.stopped;
+			return batchState != null && !batchState.stopped;
 		}
 
 		/// <summary>

@@ -1310,7 +1310,7 @@ namespace BrameRex
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = barFiler.getInputFiles().ToString();
+            e.Result = barFiler.countInputFiles().ToString();
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace BrameRex
       public System.Threading.Timer tmr;
       public int reprocessCount;
       public Boolean needsReprocess;
-      public DateTime t;
+      public DateTime runStartTime;
       public DateTime batchStartTime;
       public TREENODETYPE nodeType;
       public LOGTYPES logType;
