@@ -2145,8 +2145,8 @@ namespace TalmeFen
 
         /// <summary>
         /// Copies every setting from the instance into its field. Int16 values widen without loss,
-        /// and the three strings are copied with
-        /// PtrToStringAnsi, which gives null for a null pointer. LicenseKey is left alone.
+        /// and the three strings are copied with PtrToStringAnsi, which gives null for a null
+        /// pointer. LicenseKey is left alone.
         /// </summary>
         private void GetProperties()
         {
