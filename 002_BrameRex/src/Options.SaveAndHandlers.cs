@@ -181,7 +181,8 @@ namespace BrameRex
                     seqUse = SeqUseTypes.OutputFileNumber;
 
                 // Runs in both modes, so the registry key is created even during a file export.
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(getRegKeyStr()).Close();
+                // It is not closed: under Mono that would also close regKey's hold on the same key.
+                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(getRegKeyStr());
                 SetIniValue("settingsVersion", 1);
                 SetIniValue("outputTemplate", outputTemplate);
                 SetIniValue("fixedIntervalExceptionTemplate", fixedIntervalExceptionTemplate);

@@ -88,6 +88,47 @@ namespace BrameRex.Tests
 		}
 
 		[Fact]
+		public void ImportWithoutFolderLocationsAfterAnExportKeepsTheSavedFolders()
+		{
+			Options options = new Options(false, PRODUCT.DRAVOTRA);
+			string ini = Path.Combine(dir, "setB.ini");
+			File.WriteAllText(ini, "\r\n[options]\r\nInputJPEG=System.Boolean,True\r\n");
+			// The import's notice is answered OK.
+			Timer answer = new Timer { Interval = 200 };
+			answer.Tick += delegate {
+				foreach (Form f in Application.OpenForms) {
+					if (f != options) {
+						answer.Stop();
+						f.Close();
+						return;
+					}
+				}
+			};
+			options.Shown += delegate {
+				options.setInputFolder(dir);
+				Click(options, "buttonSave");
+				Select(options, "Import, Export & Reset Settings");
+				Click(options, "buttonServiceExport");
+				answer.Start();
+				options.importSettings(ini);
+				Click(options, "buttonSave");
+				options.Close();
+			};
+			try {
+				options.DoShowDialog();
+				File.Delete(options.serviceSettingsFile);
+				File.Delete(options.serviceSettingsFolder + "\\license.txt");
+
+				Options loaded = new Options(false, PRODUCT.DRAVOTRA);
+				loaded.SetOptions();
+				Assert.Equal(dir, loaded.inputFolder);
+				Assert.True(loaded.inputJPEG);
+			} finally {
+				Registry.CurrentUser.DeleteSubKeyTree(options.regStr, false);
+			}
+		}
+
+		[Fact]
 		public void ServiceSettingsAreSavedToTheServiceIniThatTheServiceReads()
 		{
 			Options options = new Options(false, PRODUCT.DRAVOTRA);
