@@ -42,10 +42,9 @@ namespace BrameRex
 
         public void Clear()
         {
-            // Only the model is replaced here, on the same TreeView; the TreeView nodes and the
-            // batch, file and summary references stay as they were.
+            // Only the model is replaced here; the TreeView nodes and the batch, file and summary
+            // references stay as they were.
             root = new myNode();
-            root.treeview = treeview;
         }
 
         private TreeNode copyToTreeNode(TreeNode tvNode, myNode n)
@@ -69,9 +68,7 @@ namespace BrameRex
 
         public void refreshTreeView()
         {
-            // The root has no TreeNode, so each top-level node is rebuilt in turn.
-            foreach (myNode n in root.Nodes)
-                refreshTreeView(n);
+            refreshTreeView(root);
         }
         /// <summary>
         /// Rebuilds the visible children of r from the model. If r has no TreeNode attached,
@@ -238,7 +235,7 @@ namespace BrameRex
 
         public void LoadTree(String filename)
         {
-            LoadTree(filename, root);
+            LoadTree(filename, null);
         }
 
         /// <summary>
@@ -339,9 +336,9 @@ namespace BrameRex
                 {
                     if (!treeview.Focused)
                         fileNode.EnsureVisible();
-                    // Expand the batch only when its first file is added after the "Processing"
-                    // line, so a batch the user has collapsed is not reopened.
-                    if (batchNode.Nodes.Count == 2) batchNode.Expand();
+                    // Expand the batch only when its first file is added, so a batch the user has
+                    // collapsed is not reopened.
+                    if (batchNode.Nodes.Count == 1) batchNode.Expand();
                 }
             }
             else
@@ -409,8 +406,6 @@ namespace BrameRex
                 }
             }
 
-            // Shows the file node's new text, tag and colour.
-            fileNode.updateTreeNode();
             return fileNode;
         }
 
