@@ -207,8 +207,9 @@ namespace BrameRex
                 else if (radioButtonColor.Checked)
                     pdfColorDepth = (int)ColorDepth.COLOR;
                 SetIniValue("pdfColorDepth", pdfColorDepth);
-                // The DPI is derived from the list position: item index i gives (i+1) × 100.
-                // For example, the third item (index 2) gives 300. Any loading code must invert the same mapping to reselect the item.
+                // The DPI is derived from the list position: item index i gives (i+1) × 100. For
+                // example, the third item (index 2) gives 300. Any loading code must invert the
+                // same mapping to reselect the item.
                 pdfDpi = (comboBoxPdfDpi.SelectedIndex + 1) * 100;
                 SetIniValue("pdfDpi", pdfDpi);
                 pdfRenderEngine = comboBoxRenderEngine.SelectedIndex;
