@@ -722,6 +722,8 @@ namespace BrameRex
             AddDebug("Options: setRegKey: " + property + "\r\n");
             int i;
 
+            if (regKey != null)
+                regKey.Close();
             regKey = Registry.CurrentUser;
             // When the property is not global, i ends equal to the array length, which the test
             // below depends on.

@@ -42,9 +42,10 @@ namespace BrameRex
 
         public void Clear()
         {
-            // Only the model is replaced here; the TreeView nodes and the batch, file and summary
-            // references stay as they were.
+            // Only the model is replaced here, on the same TreeView; the TreeView nodes and the
+            // batch, file and summary references stay as they were.
             root = new myNode();
+            root.treeview = treeview;
         }
 
         private TreeNode copyToTreeNode(TreeNode tvNode, myNode n)
@@ -68,7 +69,9 @@ namespace BrameRex
 
         public void refreshTreeView()
         {
-            refreshTreeView(root);
+            // The root has no TreeNode, so each top-level node is rebuilt in turn.
+            foreach (myNode n in root.Nodes)
+                refreshTreeView(n);
         }
         /// <summary>
         /// Rebuilds the visible children of r from the model. If r has no TreeNode attached,
@@ -235,7 +238,7 @@ namespace BrameRex
 
         public void LoadTree(String filename)
         {
-            LoadTree(filename, null);
+            LoadTree(filename, root);
         }
 
         /// <summary>
@@ -336,9 +339,9 @@ namespace BrameRex
                 {
                     if (!treeview.Focused)
                         fileNode.EnsureVisible();
-                    // Expand the batch only when its first file is added, so a batch the user has
-                    // collapsed is not reopened.
-                    if (batchNode.Nodes.Count == 1) batchNode.Expand();
+                    // Expand the batch only when its first file is added after the "Processing"
+                    // line, so a batch the user has collapsed is not reopened.
+                    if (batchNode.Nodes.Count == 2) batchNode.Expand();
                 }
             }
             else
@@ -406,6 +409,8 @@ namespace BrameRex
                 }
             }
 
+            // Shows the file node's new text, tag and colour.
+            fileNode.updateTreeNode();
             return fileNode;
         }
 
